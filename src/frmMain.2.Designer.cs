@@ -7,18 +7,13 @@ using Fenrovio.Properties;
 
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System.Drawing.Drawing2D;
 
 using DevComponents.DotNetBar.Rendering;
 using System.ServiceModel.Syndication;
 using System.Diagnostics.CodeAnalysis;
-using Dimebrain.TweetSharp.Extensions;
 using System.Collections.Generic;
-using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Schedule;
 using Dimebrain.TweetSharp.Model;
-using Organizer;
 using Rect = System.Drawing.Rectangle;
 using System.Web.Script.Serialization;
 

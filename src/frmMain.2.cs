@@ -7,13 +7,10 @@ using DevComponents.DotNetBar;
 using System.Web;
 using Fenrovio.Properties;
 using Fenrovio.Resources;
-using Fenrovio.Accounts;
 using Dimebrain.TweetSharp.Fluent;
-using Dimebrain.TweetSharp.Extensions;
 using Dimebrain.TweetSharp.Core.OAuth;
 using Dimebrain.TweetSharp.Model;
 using System.Xml;
-using Dimebrain.TweetSharp.Core.Web;
 using Dimebrain.TweetSharp;
 
 namespace Fenrovio

@@ -14,7 +14,6 @@ using Fenrovio.Resources;
 using Facebook.Service;
 using Dimebrain.TweetSharp.Model;
 using Dimebrain.TweetSharp.Fluent;
-using Dimebrain.TweetSharp.Extensions;
 
 namespace Fenrovio
 {

@@ -3,13 +3,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Dimebrain.TweetSharp;
-using Dimebrain.TweetSharp.Extensions;
 using Dimebrain.TweetSharp.Model;
 using System.Web;
-using FacebookNET;
 using DevComponents.DotNetBar;
 using System.Xml;
-using Dimebrain.TweetSharp.Core.Authentication;
 using Microsoft.Win32;
 using System.Diagnostics;
 

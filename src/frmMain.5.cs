@@ -19,13 +19,11 @@ using System.Xml;
 
 using Dimebrain.TweetSharp;
 using Dimebrain.TweetSharp.Model;
-using Dimebrain.TweetSharp.Extensions;
 using Dimebrain.TweetSharp.Fluent;
 using Dimebrain.TweetSharp.Core.Web.Query;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using DevComponents.DotNetBar.Controls;
 
 using Facebook.Service;
 

@@ -9,14 +9,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 
-using FacebookNET;
-using FacebookNET.Desktop.Windows;
 using Dimebrain.TweetSharp.Fluent;
-using Dimebrain.TweetSharp.Core;
-using Dimebrain.TweetSharp.Fluent.Parsers;
 using Dimebrain.TweetSharp.Fluent.Services;
-using Dimebrain.TweetSharp.Core.Web;
-using Dimebrain.TweetSharp.Extensions;
 using DevComponents.DotNetBar;
 using Microsoft.Win32;
 using Fenrovio.Resources;

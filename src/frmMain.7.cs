@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Dimebrain.TweetSharp;
-using Dimebrain.TweetSharp.Components;
 using Dimebrain.TweetSharp.Fluent;
-using Dimebrain.TweetSharp.Extensions;
 using Dimebrain.TweetSharp.Model;
 using System.Threading;
-using Fenrovio.Preferences;
-using Fenrovio.Components;
-using vista.api;
 using Encoding = System.Text.Encoding;
-using FacebookNET;
 
 namespace Fenrovio
 {

@@ -5,10 +5,8 @@ using System.Runtime.Serialization.Json;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Dimebrain.TweetSharp.Extensions;
 using Dimebrain.TweetSharp.Model;
 using Dimebrain.TweetSharp.Fluent;
-using Dimebrain.TweetSharp.Model.Search;
 using Fenrovio.Properties;
 using Timer = System.Windows.Forms.Timer;
 

@@ -10,10 +10,8 @@ using DevComponents.DotNetBar;
 using Dimebrain.TweetSharp;
 using Dimebrain.TweetSharp.Core.Web.Query;
 using Dimebrain.TweetSharp.Fluent;
-using Dimebrain.TweetSharp.Fluent.Entities;
 using Dimebrain.TweetSharp.Fluent.Services;
 using Dimebrain.TweetSharp.Model;
-using Dimebrain.TweetSharp.Model.Parsers;
 
 namespace Fenrovio
 {
@@ -37,8 +35,8 @@ namespace Fenrovio
         private int currentRTOfMePage = 1;
         private string currentProfilePage = "";
         private string myTwitterUser = "";
-        private string consumerKey = "YOUR_TWITTER_CONSUMER_KEY";
-        private string consumerSecret = "YOUR_TWITTER_CONSUMER_SECRET";
+        internal string consumerKey = "YOUR_TWITTER_CONSUMER_KEY";
+        internal string consumerSecret = "YOUR_TWITTER_CONSUMER_SECRET";
         private long currentUserLong = 0;
         private int currentPage = 1;
         private int currentPublicPage = 1;
@@ -82,7 +80,7 @@ namespace Fenrovio
         private long inReplyTo = 0;
         private long myTwitterId = 0;
         private bool isNew = false;
-        private TwitterClientInfo clientInfo;
+        internal TwitterClientInfo clientInfo;
         private bool isTweetFav = false;
         private frmPreviewImage frmPreviewImage;
         private bool loadedLists = false;

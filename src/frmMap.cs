@@ -5,18 +5,10 @@ using System.Drawing;
 using DevComponents.DotNetBar;
 using Dimebrain.TweetSharp.Model;
 using System.Web;
-using Dimebrain.TweetSharp.Extensions;
 using Dimebrain.TweetSharp.Fluent;
 using System.Diagnostics;
-using Dimebrain.TweetSharp.Twitter;
-using Dimebrain.TweetSharp.Model.Enums;
 
-using FacebookNET;
-using FacebookNET.Desktop;
  
-using Dominion.Vista.API;
-using Dominion.Vista.API.API.Methods;
-using Dominion.Vista.API.Library;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 
@@ -152,6 +144,7 @@ namespace Fenrovio
         { try { me.recentMoreTweets();} catch { }}
 
         public void MessagesMore() {try { me.messagesMore(); }catch{} }
+        public void MessagesSentMore() {try { me.messagesSentMore(); }catch{} }
         public void RecentMoreListTweets(string userId, string listId, bool owner) { try { me.recentMoreListTweets(userId, listId, owner); } catch { } }
         public void DeleteList(string userId, string listId) { try { me.deleteList(userId, listId); } catch { } }
 

@@ -1,0 +1,5 @@
+namespace Fenrovio
+{
+    public delegate void delegateMentions();
+    public delegate void delegateProfile();
+}
