@@ -397,8 +397,8 @@ namespace Fenrovio
             // cleared again at the end so it does not stay on top.
             this.TopMost = true;
             // Only a minimised or hidden window is repositioned. An already-normal window is left
-            // where the user put it.
-            if (this.WindowState != FormWindowState.Normal)
+            // where the user put it, unless it is hidden.
+            if (this.WindowState != FormWindowState.Normal || !this.Visible)
             {
                 this.Show();
                 // Fully transparent while the state and position change, so it does not flash at

@@ -84,6 +84,8 @@ namespace Fenrovio {
                 Properties.Settings.Default.lastTweetID = topTweetID;
                 Properties.Settings.Default.Save();
             }
+            // Mono's Application.Exit raises Closing again, with no guard against re-entering it
+            this.Closing -= new CancelEventHandler(exitHandler);
             Application.Exit();
         }
         public void deleteList(string userId, string listId) {

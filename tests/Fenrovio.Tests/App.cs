@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Dimebrain.TweetSharp;
 using Dimebrain.TweetSharp.Fluent;
 using Facebook.Service;
 using Fenrovio;
@@ -23,7 +24,7 @@ namespace Fenrovio.Tests
         public Action<Form> OnDialog;
         private readonly Timer dialogs = new Timer() { Interval = 50 };
 
-        public App(int hourlyLimit = 150, bool signedIn = true, Action<Form> onDialog = null)
+        public App(int hourlyLimit = 150, bool signedIn = true, Action<Form> onDialog = null, Action beforeStart = null)
         {
             Server = new Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"), hourlyLimit);
             Server.Start(0);
@@ -34,6 +35,10 @@ namespace Fenrovio.Tests
             {
                 Settings.Default.auth = "alice-token";
                 Settings.Default.authSecret = "alice-secret";
+            }
+            if (beforeStart != null)
+            {
+                beforeStart();
             }
             OnDialog = onDialog;
             dialogs.Tick += delegate { answerDialogs(); };
@@ -52,7 +57,9 @@ namespace Fenrovio.Tests
         {
             try
             {
-                return typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(Form, args);
+                return typeof(frmMain).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                    .First(m => m.Name == method && m.GetParameters().Length == args.Length && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok))
+                    .Invoke(Form, args);
             }
             catch (TargetInvocationException e)
             {
@@ -63,6 +70,72 @@ namespace Fenrovio.Tests
         public string Html(string browser)
         {
             return Get<WebBrowser>(browser).DocumentText;
+        }
+
+        public ScriptingObject Page(string browser)
+        {
+            return (ScriptingObject)Get<WebBrowser>(browser).ObjectForScripting;
+        }
+
+        // A click on the link or row of a pane whose text holds text, as a user makes it on screen.
+        public void ClickLink(string browser, string text)
+        {
+            Control view = Get<WebBrowser>(browser).Controls[0];
+            ((IButtonControl)view.Controls.Cast<Control>().First(c => c is IButtonControl && c.Text.Contains(text))).PerformClick();
+            Pump();
+        }
+
+        // A click on a field of the form: a DotNetBar item, a menu entry, a button or any control.
+        public void Click(string field)
+        {
+            object target = Get<object>(field);
+            if (target is DevComponents.DotNetBar.BaseItem)
+            {
+                ((DevComponents.DotNetBar.BaseItem)target).RaiseClick();
+            }
+            else if (target is ToolStripItem)
+            {
+                ((ToolStripItem)target).PerformClick();
+            }
+            else
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { EventArgs.Empty });
+            }
+            Pump();
+        }
+
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        // Types text into the post box and presses Enter there.
+        public void Post(string text)
+        {
+            TextBox box = Get<TextBox>("textMessage");
+            box.Text = text;
+            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Pump();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // A status posted at the service by another user.
+        public void Tweet(string user, string text)
+        {
+            FluentTwitter.CreateRequest(new TwitterClientInfo()).AuthenticateWith("", "", user + "-token", "").Statuses().Update(text).AsXml().Request();
+        }
+
+        public Status Last(string user)
+        {
+            lock (Server.State)
+            {
+                long id = Server.State.FindUser(user).Id;
+                return Server.State.Statuses.Where(x => x.UserId == id).OrderBy(x => x.Id).Last();
+            }
         }
 
         public void Pump(Func<bool> until = null, int milliseconds = 15000)
