@@ -342,7 +342,7 @@ namespace Fenrovio {
                 // Check membership
                 bool following = getListMembership(userId, myTwitterId, listId);
                 if (following) {
-                    buttonListSub.Text = "Unsubscribe from to this list";
+                    buttonListSub.Text = "Unsubscribe from this list";
                 } else {
                     buttonListSub.Text = "Subscribe to this list";
                 }
