@@ -6,12 +6,10 @@ namespace Fenrovio
     // A photo's preview, shown near the pointer while it is over the photo's link.
     public class frmPreviewImage : Form
     {
-        private frmMain myParent;
         private PictureBox picturePreview = new PictureBox();
 
         public frmPreviewImage(frmMain parentForm)
         {
-            myParent = parentForm;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             ControlBox = false;
             ShowInTaskbar = false;

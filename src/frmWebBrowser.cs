@@ -6,15 +6,12 @@ namespace Fenrovio
     public class frmWebBrowser : Form
     {
         public WebBrowser webBrowser = new WebBrowser();
-        private frmMain myParent;
 
         public frmWebBrowser(frmMain parentForm)
         {
-            myParent = parentForm;
             Text = "Fenrovio Browser";
             ClientSize = new System.Drawing.Size(640, 480);
             webBrowser.Dock = DockStyle.Fill;
-            webBrowser.Navigated += delegate { Text = webBrowser.Url.ToString(); };
             Controls.Add(webBrowser);
         }
     }

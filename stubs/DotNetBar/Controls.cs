@@ -137,14 +137,7 @@ namespace DevComponents.DotNetBar
         void IItemHost.Activate(ButtonItem item)
         {
             selected = item as RibbonTabItem;
-            foreach (BaseItem i in Items)
-            {
-                ButtonItem b = i as ButtonItem;
-                if (b != null && b != item)
-                {
-                    b.Checked = false;
-                }
-            }
+            Items.UncheckAllBut(item);
             Sync();
         }
 
@@ -245,14 +238,7 @@ namespace DevComponents.DotNetBar
             {
                 TitlePanel.Text = item.Text;
             }
-            foreach (BaseItem i in Items)
-            {
-                ButtonItem b = i as ButtonItem;
-                if (b != null && b != item)
-                {
-                    b.Checked = false;
-                }
-            }
+            Items.UncheckAllBut(item);
             Sync();
         }
 
