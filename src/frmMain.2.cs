@@ -57,7 +57,10 @@ namespace Fenrovio
                     XmlNodeList results = xmlDoc.SelectNodes("/direct-messages/direct_message");
 
                     Int64 lastID = Settings.Default.lastDMID;
-                    topDMID = Int64.Parse(xmlDoc.SelectSingleNode("/direct-messages/direct_message[1]/id").InnerText);
+                    if (page == 1 && results.Count > 0)
+                    {
+                        topDMID = Int64.Parse(xmlDoc.SelectSingleNode("/direct-messages/direct_message[1]/id").InnerText);
+                    }
 
                     if (topDMID > lastID)
                     {
@@ -168,12 +171,12 @@ namespace Fenrovio
                         pageCount++;
                         StringBuilder sbDMT = new StringBuilder(dmTemplate);
 
-                        sbDMT.Replace("{TWEET-ID}", node.SelectSingleNode("sender/screen_name").InnerText);
+                        sbDMT.Replace("{TWEET-ID}", node.SelectSingleNode("recipient/screen_name").InnerText);
                         sbDMT.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(node.SelectSingleNode("created_at").InnerText));
-                        sbDMT.Replace("{TWEET-NAME}", node.SelectSingleNode("sender/screen_name").InnerText);
+                        sbDMT.Replace("{TWEET-NAME}", node.SelectSingleNode("recipient/screen_name").InnerText);
                         sbDMT.Replace("{TWEET-STYLE}", "font-weight:normal");
                         sbDMT.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
-                        sbDMT.Replace("{TWEET-IMAGE}", node.SelectSingleNode("sender/profile_image_url").InnerText);
+                        sbDMT.Replace("{TWEET-IMAGE}", node.SelectSingleNode("recipient/profile_image_url").InnerText);
                         sbDMT.Replace("{TWEET-MESSAGE}", node.SelectSingleNode("text").InnerText);
                         sbDMT.Replace("{TWEET-GEOLOC}", "none");
                         strBrowser += sbDMT.ToString();
@@ -286,7 +289,10 @@ namespace Fenrovio
                             XmlNodeList results = xmlDoc.SelectNodes("/statuses/status");
 
                             Int64 lastID = Settings.Default.lastTweetID;
-                            topTweetID = Int64.Parse(xmlDoc.SelectSingleNode("/statuses/status[1]/id").InnerText);
+                            if (page == 1 && results.Count > 0)
+                            {
+                                topTweetID = Int64.Parse(xmlDoc.SelectSingleNode("/statuses/status[1]/id").InnerText);
+                            }
 
                             string strBrowser = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
                             foreach (XmlNode node in results)

@@ -261,7 +261,7 @@ namespace Fenrovio
 
                 var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
                 // Skip receives the page number, not an item offset.
-                var response2 = twitter.Favorites().GetFavorites().Skip(page).AsXml().Request();
+                var response2 = twitter.Favorites().GetFavorites().Skip(page).Take(count).AsXml().Request();
                 response = response2.Response;
 
                 XmlDocument xmlReader = new XmlDocument();

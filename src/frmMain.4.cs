@@ -173,7 +173,6 @@ namespace Fenrovio
                 {
                     XmlNodeList tweetNode = doc.SelectNodes("/statuses/status");
                     long lastTweetID = Fenrovio.Properties.Settings.Default.lastTweetID;
-                    topTweetID = Int64.Parse(doc.SelectSingleNode("/statuses/status[1]/id").InnerText);
 
                     string html = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
 

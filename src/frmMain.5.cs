@@ -422,12 +422,14 @@ namespace Fenrovio
 
         public void runSearchQuery(string strQuery)
         {
+            currentSearchResultsPage = 1;
             runSearchQuery(strQuery, 1, this.currentTotal);
         }
 
         public void runSearchQuery(string strQuery, bool showTab)
         {
             this.ribbonControl1.SelectedRibbonTabItem = this.rbnTrends;
+            currentSearchResultsPage = 1;
             runSearchQuery(strQuery, 1, this.currentTotal);
         }
 

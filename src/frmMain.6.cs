@@ -89,6 +89,7 @@ namespace Fenrovio
                 XmlNodeList lstListNodes = xmlListDoc.SelectNodes("/lists_list/lists/list");
 
                 ButtonItem itm;
+                lblAddToList.SubItems.Clear();
 
                 foreach (XmlNode lstListNode in lstListNodes)
                 {
@@ -105,7 +106,6 @@ namespace Fenrovio
                     itm.Name = "lblListAdd" + lstListNode.SelectSingleNode("id").InnerText;
                     itm.Text = lstListNode.SelectSingleNode("name").InnerText;
                     itm.Click += new System.EventHandler(lblListSubscribe_Click);
-                    // Items are appended to the existing SubItems without clearing them.
                     // loadedLists records that the dropdown has been filled.
                     lblAddToList.SubItems.Add(itm);
                 }

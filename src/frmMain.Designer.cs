@@ -104,6 +104,7 @@ namespace Fenrovio {
                 string rawResult0 = response0.Response;
 
                 btnListsMine.RaiseClick();
+                loadedLists = false;
             }
         }
         private void showLists(string user, WebBrowser myBrowser) {

@@ -383,7 +383,10 @@ namespace Fenrovio
                     XmlNodeList nodes;
                     nodes = doc.SelectNodes("/statuses/status");
                     long lastID = Properties.Settings.Default.lastMentionID;
-                    topMentionID = long.Parse(doc.SelectSingleNode("/statuses/status[1]/id").InnerText);
+                    if (page == 1 && nodes.Count > 0)
+                    {
+                        topMentionID = long.Parse(doc.SelectSingleNode("/statuses/status[1]/id").InnerText);
+                    }
 
                     if (topMentionID > lastID)
                     {
@@ -546,7 +549,6 @@ namespace Fenrovio
                         XmlNodeList nodes;
                         nodes = doc.SelectNodes("/statuses/status");
                         long lastID = Properties.Settings.Default.lastTweetID;
-                        topTweetID = long.Parse(doc.SelectSingleNode("/statuses/status[1]/id").InnerText);
 
                         string strHtml = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
 

@@ -134,6 +134,13 @@ namespace Fenrovio.Tests
                 app.Pump(() => app.Html("webBrowserMentions").Contains("are you there?"));
                 Assert.Contains("are you there?", app.Html("webBrowserMentions"));
                 Assert.True(app.Get<RibbonPanel>("ribbonPanel6").Visible);
+                lock (app.Server.State)
+                {
+                    app.Server.State.Statuses.Clear();
+                }
+                app.Click("rbnMentions");
+                app.Pump(() => app.Html("webBrowserMentions").Contains("no one has mentioned you"));
+                Assert.Contains("Sorry, no one has mentioned you in a tweet yet", app.Html("webBrowserMentions"));
             }
         }
 
@@ -148,6 +155,7 @@ namespace Fenrovio.Tests
                 Assert.Contains("the room is booked", app.Html("webBrowserMessagesInbox"));
                 app.Click("buttonMessagesSent");
                 Assert.Contains("be there around seven", app.Html("webBrowserMessagesSent"));
+                Assert.Contains("DMView('dave')", app.Html("webBrowserMessagesSent"));
                 app.Page("webBrowserMessagesSent").MessagesSentMore();
                 Assert.Contains("be there around seven", app.Html("webBrowserMessagesSent"));
                 Assert.Contains("you have not sent any messages", app.Html("webBrowserMessagesSent"));
@@ -183,6 +191,12 @@ namespace Fenrovio.Tests
                 app.Click("buttonMyProfileFavourites");
                 Assert.Contains("the view from the office", app.Html("webBrowserMyProfileFavourites"));
                 Assert.Contains("Lunch by the river", app.Html("webBrowserMyProfileFavourites"));
+                lock (app.Server.State)
+                {
+                    app.Server.State.Favourites.AddRange(Enumerable.Range(51, 26).Select(id => new TwitterServer.Favourite { UserId = 1, StatusId = id }));
+                }
+                app.Click("buttonMyProfileFavourites");
+                Assert.Contains("RecentMoreFavourites", app.Html("webBrowserMyProfileFavourites"));
             }
         }
 
@@ -405,6 +419,11 @@ namespace Fenrovio.Tests
                 Assert.DoesNotContain("Starting the week", app.Html("webBrowserSearchResults"));
                 app.Page("webBrowserSearchResults").SearchQuery("lunch");
                 Assert.Contains("Lunch by the river", app.Html("webBrowserSearchResults"));
+                app.Page("webBrowserSearchResults").SearchQuery("Older note");
+                app.Page("webBrowserSearchResults").RecentMoreSearchResults();
+                app.Page("webBrowserSearchResults").SearchQuery("Older note");
+                app.Page("webBrowserSearchResults").RecentMoreSearchResults();
+                Assert.Matches("Older note 1[^0-9]", app.Html("webBrowserSearchResults"));
             }
         }
 
@@ -473,15 +492,18 @@ namespace Fenrovio.Tests
                     f.Controls.OfType<TextBox>().First().Text = "Readers";
                     f.AcceptButton.PerformClick();
                 };
+                app.Page("webBrowserRecent").TweetProfile("carol");
                 app.Click("btnListsAdd");
                 Assert.Contains(app.Server.State.Lists, l => l.Name == "Readers" && l.OwnerId == 1);
                 Assert.Contains("Readers", app.Html("webBrowserListsMine"));
+                app.Page("webBrowserRecent").TweetProfile("carol");
                 app.Answer = DialogResult.Yes;
                 app.Page("webBrowserListsMine").DeleteList("1", "1");
                 Assert.DoesNotContain(app.Server.State.Lists, l => l.Id == 1);
                 Assert.DoesNotContain("People I know", app.Html("webBrowserListsMine"));
                 app.Page("webBrowserRecent").TweetProfile("carol");
-                app.Get<ButtonItem>("lblAddToList").SubItems.Cast<BaseItem>().Single(i => i.Text == "Readers").RaiseClick();
+                Assert.Equal(new[] { "Readers" }, app.Get<ButtonItem>("lblAddToList").SubItems.Cast<BaseItem>().Select(i => i.Text));
+                app.Get<ButtonItem>("lblAddToList").SubItems.Cast<BaseItem>().Single().RaiseClick();
                 Assert.Contains(3L, app.Server.State.Lists.Single(l => l.Name == "Readers").Members);
             }
         }
@@ -608,6 +630,8 @@ namespace Fenrovio.Tests
                 app.Pump(() => (updater = Process.GetProcesses().FirstOrDefault(p => commandLine(p).EndsWith("updater.exe\0/checknow\0"))) != null);
                 Assert.NotNull(updater);
                 updater.Kill();
+                app.Click("btnUpdate");
+                app.Page("webBrowserRecent").RecentMore();
                 app.Click("exitToolStripMenuItem");
                 Assert.Equal(116, Settings.Default.lastTweetID);
             }
