@@ -405,6 +405,9 @@ namespace Fenrovio
                 // its old location before moving.
                 this.Opacity = 0;
                 this.WindowState = FormWindowState.Normal;
+                // Mono stacks the children in Controls order on the first show only if the form is still
+                // minimised after Load; when this runs from Load (new tweets) that is done here.
+                this.OnVisibleChanged(EventArgs.Empty);
                 // Anchors the window to the bottom-right corner of the primary screen's working
                 // area, which excludes the taskbar.
                 this.Left = Screen.PrimaryScreen.WorkingArea.Width - this.Width;
