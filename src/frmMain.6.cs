@@ -673,6 +673,37 @@ namespace Fenrovio
 
             ribbonControl1.SelectedRibbonTabItem = rbnRecent;
 
+            changeProviders();
+
+            // The skin and the Facebook connection are set up before the first network loads
+            // below.
+            changeSkin();
+            connectToFacebook();
+
+            try
+            {
+                // The refresh timer and the first loads start only when rateLimitStatus() allows
+                // them. Otherwise the form opens with empty panes.
+                if (rateLimitStatus())
+                {
+                    timerRefresh.Enabled = true;
+                    myAccount();
+                    updateTweets();
+                    updateMentions();
+                    updateMessages();
+                }
+            }
+            catch (Exception ex)
+            {
+                // An exception from the first loads is shown to the user instead of ending Load.
+                // The timer may already be enabled by then.
+                DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        // Reads the URL-shortening and photo services chosen in the preferences.
+        public void changeProviders()
+        {
             // Matching is case-sensitive. Any unrecognised or empty setting falls back to TinyUrl.
             switch (Properties.Settings.Default.urlShorteningProvider)
             {
@@ -705,31 +736,6 @@ namespace Fenrovio
                 default:
                     photoProvider = SendPhotoServiceProvider.TwitPic;
                     break;
-            }
-
-            // The skin and the Facebook connection are set up before the first network loads
-            // below.
-            changeSkin();
-            connectToFacebook();
-
-            try
-            {
-                // The refresh timer and the first loads start only when rateLimitStatus() allows
-                // them. Otherwise the form opens with empty panes.
-                if (rateLimitStatus())
-                {
-                    timerRefresh.Enabled = true;
-                    myAccount();
-                    updateTweets();
-                    updateMentions();
-                    updateMessages();
-                }
-            }
-            catch (Exception ex)
-            {
-                // An exception from the first loads is shown to the user instead of ending Load.
-                // The timer may already be enabled by then.
-                DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

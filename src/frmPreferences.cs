@@ -121,6 +121,7 @@ namespace Fenrovio
             s.facebookStatusRemHash = checkFacebookRemHash.Checked;
             s.Save();
             myParent.changeSkin();
+            myParent.changeProviders();
             DialogResult = DialogResult.OK;
         }
     }

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Text.RegularExpressions;
 
 namespace Fenrovio.Resources
@@ -10,7 +11,8 @@ namespace Fenrovio.Resources
         private static readonly Regex urls = new Regex("https?://[^\\s<>\"']+", RegexOptions.IgnoreCase);
         private static readonly Regex users = new Regex("(?<![\\w&])@(\\w+)");
         private static readonly Regex hashTags = new Regex("(?<![\\w&])#(\\w+)");
-        private static readonly Regex twitPics = new Regex("<a (href=\"javascript:;\" onclick=\"window.external.GoToURL\\('https?://(?:www\\.)?twitpic\\.com/(\\w+)'\\);\")", RegexOptions.IgnoreCase);
+        // The photo service's address (photoServiceUrl in the program's config): its links get a preview.
+        internal static string photoServiceUrl = ConfigurationManager.AppSettings["photoServiceUrl"];
 
         public static string ConvertUrlsToLinks(string text)
         {
@@ -29,7 +31,8 @@ namespace Fenrovio.Resources
 
         public static string TwitPicParser(string text)
         {
-            return twitPics.Replace(text, "<a onmouseover=\"window.external.ShowTwitPicPreview('http://twitpic.com/show/thumb/$2');\" onmouseout=\"window.external.HideTwitPicPreview();\" $1");
+            Regex twitPics = new Regex("<a (href=\"javascript:;\" onclick=\"window.external.GoToURL\\('" + Regex.Escape(photoServiceUrl) + "(\\w+)'\\);\")", RegexOptions.IgnoreCase);
+            return twitPics.Replace(text, "<a onmouseover=\"window.external.ShowTwitPicPreview('" + photoServiceUrl + "show/thumb/$2');\" onmouseout=\"window.external.HideTwitPicPreview();\" $1");
         }
 
         private static string outsideMarkup(string text, Regex pattern, string link)

@@ -135,9 +135,10 @@ namespace TwitterServer
                 type = "image/png";
                 return ext == ".png" && State.FindUser(s[1]) != null ? placeholder : (object)error(404, "Not found");
             }
-            if (s.Length == 2 && (s[0] == "twitpic" || s[0] == "yfrog") && m == "GET")
+            // A photo at <provider>/<id>, or its thumbnail at <provider>/show/thumb/<id>.
+            if ((s.Length == 2 || s.Length == 4 && s[1] == "show" && s[2] == "thumb") && (s[0] == "twitpic" || s[0] == "yfrog") && m == "GET")
             {
-                Photo ph = State.Photos.FirstOrDefault(x => x.Provider == s[0] && x.Id == s[1]);
+                Photo ph = State.Photos.FirstOrDefault(x => x.Provider == s[0] && x.Id == s[s.Length - 1]);
                 if (ph == null) return error(404, "Not found");
                 type = ph.ContentType;
                 return ph.Data;
@@ -242,6 +243,7 @@ namespace TwitterServer
             if (s.Length == 2 && s[1] == "lists" && m == "POST")
             {
                 if (u != me) return error(403, "You may not create a list for another user.");
+                if (string.IsNullOrWhiteSpace(q["name"])) return error(400, "A list must have a name.");
                 UserList created = new UserList { Id = next(ref listSeq, State.Lists.Select(x => x.Id)), OwnerId = me.Id, Name = q["name"] ?? "",
                     Description = q["description"] ?? "", Mode = q["mode"] == "private" ? "private" : "public" };
                 State.Lists.Add(created);

@@ -106,6 +106,10 @@ namespace TwitterServer
             {
                 Favourites.Add(new Favourite { UserId = FindUser(a(e, "user")).Id, StatusId = (long)e.Attribute("status") });
             }
+            foreach (XElement e in seed.Elements("photo"))
+            {
+                Photos.Add(new Photo { Id = a(e, "id"), Provider = a(e, "provider"), ContentType = a(e, "type"), Data = Convert.FromBase64String(e.Value.Trim()) });
+            }
         }
 
         // A user by screen name (any case) or numeric id; null when none.

@@ -15,7 +15,7 @@ namespace Mono.WebKit
 {
     class Document : IDocument, IElement
     {
-        static readonly Regex token = new Regex(@"<!--.*?-->|<(script|style|title)\b.*?</\1\s*>|<(/?)(\w+)((?:""[^""]*""|'[^']*'|[^'"">])*)>|[^<]+|<", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+        static readonly Regex token = new Regex(@"<!--.*?-->|<(script|style|title)\b.*?</\1\s*>|<(/?)(\w+)((?:=\s*""[^""]*""|=\s*'[^']*'|[^>])*)>|[^<]+|<", RegexOptions.Singleline | RegexOptions.IgnoreCase);
         static readonly Regex attribute = new Regex(@"([\w-]+)\s*=\s*(?:""([^""]*)""|'([^']*)'|([^\s""'>]+))");
         static readonly Regex external = new Regex(@"window\.external\.(\w+)\s*\(((?:'(?:\\.|[^'\\])*'|""(?:\\.|[^""\\])*""|[^'"")])*)\)");
         static readonly Regex argument = new Regex(@"'((?:\\.|[^'\\])*)'|""((?:\\.|[^""\\])*)""|([^,\s]+)");

@@ -30,6 +30,7 @@ namespace Fenrovio.Tests
             Server.Start(0);
             FluentTwitter.ServiceUrl = Server.Url;
             FacebookService.ServiceUrl = Server.Url;
+            Fenrovio.Resources.LinkParser.photoServiceUrl = Server.Url + "twitpic/";
             Settings.Default.Reset();
             if (signedIn)
             {
@@ -83,6 +84,12 @@ namespace Fenrovio.Tests
             Control view = Get<WebBrowser>(browser).Controls[0];
             ((IButtonControl)view.Controls.Cast<Control>().First(c => c is IButtonControl && c.Text.Contains(text))).PerformClick();
             Pump();
+        }
+
+        // The text of a pane as it shows on screen.
+        public string Screen(string browser)
+        {
+            return string.Join(" ", Get<WebBrowser>(browser).Controls[0].Controls.Cast<Control>().Select(c => c.Text));
         }
 
         // A click on a field of the form: a DotNetBar item, a menu entry, a button or any control.

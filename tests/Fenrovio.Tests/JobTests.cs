@@ -282,6 +282,12 @@ namespace Fenrovio.Tests
                 Assert.Matches("^my desk http://127.0.0.1:\\d+/twitpic/\\w+$", app.Last("alice").Text);
                 Assert.Equal(File.ReadAllBytes(photo), app.Server.State.Photos.Single().Data);
                 Assert.Equal("", app.Form.currentPhoto);
+                Settings.Default.picPreview = true;
+                app.Click("btnRecentTwitter");
+                string thumb = app.Server.Url + "twitpic/show/thumb/" + app.Server.State.Photos.Single().Id;
+                Assert.Contains("window.external.ShowTwitPicPreview('" + thumb + "');", app.Html("webBrowserRecent"));
+                app.Page("webBrowserRecent").ShowTwitPicPreview(thumb);
+                Assert.Equal(4, Application.OpenForms.OfType<frmPreviewImage>().Single().Controls.OfType<PictureBox>().Single().Image.Width);
             }
         }
 
@@ -487,15 +493,21 @@ namespace Fenrovio.Tests
         {
             using (App app = new App())
             {
+                string refused = null;
                 app.OnDialog = f =>
                 {
+                    f.AcceptButton.PerformClick();
+                    refused = App.Field<Label>(f, "lblMessage").Text;
                     f.Controls.OfType<TextBox>().First().Text = "Readers";
                     f.AcceptButton.PerformClick();
                 };
                 app.Page("webBrowserRecent").TweetProfile("carol");
                 app.Click("btnListsAdd");
+                Assert.Contains("name", refused);
+                Assert.DoesNotContain(app.Server.State.Lists, l => l.Name == "");
                 Assert.Contains(app.Server.State.Lists, l => l.Name == "Readers" && l.OwnerId == 1);
-                Assert.Contains("Readers", app.Html("webBrowserListsMine"));
+                string screen = app.Screen("webBrowserListsMine");
+                Assert.Matches("Friends .*People I know .*1 subscribers / 2 members .*Delete this list .*Readers .*0 subscribers / 0 members .*Delete this list", screen);
                 app.Page("webBrowserRecent").TweetProfile("carol");
                 app.Answer = DialogResult.Yes;
                 app.Page("webBrowserListsMine").DeleteList("1", "1");
@@ -541,7 +553,6 @@ namespace Fenrovio.Tests
         {
             using (App app = new App(beforeStart: () => Settings.Default.picPreview = true))
             {
-                Assert.Contains("window.external.ShowTwitPicPreview('http://twitpic.com/show/thumb/1a2b3c');", app.Html("webBrowserRecent"));
                 app.Page("webBrowserRecent").ShowTwitPicPreview(app.Server.Url + "images/carol.png");
                 frmPreviewImage preview = Application.OpenForms.OfType<frmPreviewImage>().Single();
                 Assert.NotNull(preview.Controls.OfType<PictureBox>().Single().Image);
@@ -561,6 +572,8 @@ namespace Fenrovio.Tests
                 app.OnDialog = f =>
                 {
                     App.Field<ComboBox>(f, "comboSkin").SelectedIndex = 1;
+                    App.Field<ComboBox>(f, "comboUrlProvider").Text = "BitLy";
+                    App.Field<ComboBox>(f, "comboPhotoProvider").Text = "yFrog";
                     App.Field<CheckBox>(f, "checkPicPreview").Checked = true;
                     App.Field<TextBox>(f, "textPassword").Text = "alicepass";
                     App.Field<CheckBox>(f, "checkFacebookConnect").Checked = true;
@@ -575,12 +588,17 @@ namespace Fenrovio.Tests
                 Assert.NotEqual("alicepass", Settings.Default.twitterPassword);
                 Assert.Equal("alicepass", Encryption.Decrypt(Settings.Default.twitterPassword, true));
                 Assert.Equal("1", Settings.Default.facebookUID);
+                app.Tweet("bob", "the view " + app.Server.Url + "twitpic/1a2b3c");
                 app.Click("btnRecentTwitter");
                 Assert.Contains("res\\2-bg.png", app.Html("webBrowserRecent"));
                 Assert.Contains("5 minutes ago", app.Html("webBrowserRecent"));
                 Assert.Contains("ShowTwitPicPreview", app.Html("webBrowserRecent"));
                 app.Post("on both services");
                 Assert.Equal("on both services", app.Server.State.FacebookStatuses.Single().Text);
+                app.Form.currentPhoto = Path.Combine(Path.GetTempPath(), "fenrovio-desk.png");
+                new Bitmap(4, 4).Save(app.Form.currentPhoto);
+                app.Post("new desk http://example.org/desk");
+                Assert.Matches("^new desk http://127.0.0.1:\\d+/s/bitly/\\d+ http://127.0.0.1:\\d+/yfrog/\\w+$", app.Last("alice").Text);
             }
         }
 
