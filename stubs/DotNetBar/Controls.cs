@@ -126,12 +126,7 @@ namespace DevComponents.DotNetBar
 
         void IItemHost.Attach(BaseItem item)
         {
-            Controls.Add(item.View);
-            ButtonItem b = item as ButtonItem;
-            if (b != null && b.Checked)
-            {
-                ((IItemHost)this).Activate(b);
-            }
+            SubItemsCollection.Show(this, item);
         }
 
         void IItemHost.Activate(ButtonItem item)
@@ -223,12 +218,7 @@ namespace DevComponents.DotNetBar
 
         void IItemHost.Attach(BaseItem item)
         {
-            Controls.Add(item.View);
-            ButtonItem b = item as ButtonItem;
-            if (b != null && b.Checked)
-            {
-                ((IItemHost)this).Activate(b);
-            }
+            SubItemsCollection.Show(this, item);
         }
 
         void IItemHost.Activate(ButtonItem item)
