@@ -47,6 +47,8 @@ namespace Fenrovio
                 catch (Exception e)
                 {
                     MessageBoxEx.Show(this, e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Cursor = Cursors.Default;
+                    return;
                 }
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -89,7 +91,7 @@ namespace Fenrovio
                         sbDMT.Replace("{TWEET-NAME}", node.SelectSingleNode("sender/screen_name").InnerText);
                         sbDMT.Replace("{TWEET-STYLE}", "font-weight:normal");
                         sbDMT.Replace("{TWEET-BACKGROUND}", tweetBackground);
-                        sbDMT.Replace("{TWEET-IMAGE}", node.SelectSingleNode("sender/profile_image_url").InnerText);
+                        sbDMT.Replace("{TWEET-IMAGE}", HttpUtility.HtmlEncode(node.SelectSingleNode("sender/profile_image_url").InnerText));
                         sbDMT.Replace("{TWEET-MESSAGE}", getDM);
                         sbDMT.Replace("{TWEET-GEOLOC}", "none");
 
@@ -158,6 +160,8 @@ namespace Fenrovio
                 catch (Exception e)
                 {
                     MessageBoxEx.Show(this, e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Cursor = Cursors.Default;
+                    return;
                 }
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -176,7 +180,7 @@ namespace Fenrovio
                         sbDMT.Replace("{TWEET-NAME}", node.SelectSingleNode("recipient/screen_name").InnerText);
                         sbDMT.Replace("{TWEET-STYLE}", "font-weight:normal");
                         sbDMT.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
-                        sbDMT.Replace("{TWEET-IMAGE}", node.SelectSingleNode("recipient/profile_image_url").InnerText);
+                        sbDMT.Replace("{TWEET-IMAGE}", HttpUtility.HtmlEncode(node.SelectSingleNode("recipient/profile_image_url").InnerText));
                         sbDMT.Replace("{TWEET-MESSAGE}", node.SelectSingleNode("text").InnerText);
                         sbDMT.Replace("{TWEET-GEOLOC}", "none");
                         strBrowser += sbDMT.ToString();
@@ -279,6 +283,9 @@ namespace Fenrovio
                             {
                                 MessageBoxEx.Show(this, e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
+                            changeNotificationIcon(0, "Fenrovio");
+                            this.Cursor = Cursors.Default;
+                            return;
                         }
 
                         XmlDocument xmlDoc = new XmlDocument();
@@ -356,7 +363,7 @@ namespace Fenrovio
                                 {
                                     sbTweetT.Replace("{TWEET-GEOLOC}", "none");
                                 }
-                                sbTweetT.Replace("{TWEET-IMAGE}", tweetImage);
+                                sbTweetT.Replace("{TWEET-IMAGE}", HttpUtility.HtmlEncode(tweetImage));
                                 sbTweetT.Replace("{TWEET-MESSAGE}", getTweet);
                                 strBrowser += sbTweetT.ToString();
                             }

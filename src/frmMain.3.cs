@@ -199,7 +199,8 @@ namespace Fenrovio
             {
                 var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
                 var response = twitter.Statuses().Retweet(currentTweet).AsXml().Request();
-                MessageBoxEx.Show("This message has been retweeted");
+                var error = response.AsError();
+                MessageBoxEx.Show(error == null ? "This message has been retweeted" : error.ErrorMessage);
             }
         }
 
@@ -259,16 +260,16 @@ namespace Fenrovio
             string response = "";
             if (rateLimitStatus()) {
 
-                var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
-                // Skip receives the page number, not an item offset.
-                var response2 = twitter.Favorites().GetFavorites().Skip(page).Take(count).AsXml().Request();
-                response = response2.Response;
-
-                XmlDocument xmlReader = new XmlDocument();
-                xmlReader.LoadXml(response);
-
                 try
                 {
+                    var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
+                    // Skip receives the page number, not an item offset.
+                    var response2 = twitter.Favorites().GetFavorites().Skip(page).Take(count).AsXml().Request();
+                    response = response2.Response;
+
+                    XmlDocument xmlReader = new XmlDocument();
+                    xmlReader.LoadXml(response);
+
                     //iterate
                     XmlNodeList xmlNodes = xmlReader.SelectNodes("/statuses/status");
 
@@ -358,9 +359,9 @@ namespace Fenrovio
                     }
                     doc.Write(newItems);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
              }
 
@@ -410,8 +411,8 @@ namespace Fenrovio
                 this.OnVisibleChanged(EventArgs.Empty);
                 // Anchors the window to the bottom-right corner of the primary screen's working
                 // area, which excludes the taskbar.
-                this.Left = Screen.PrimaryScreen.WorkingArea.Width - this.Width;
-                this.Top = Screen.PrimaryScreen.WorkingArea.Height - this.Height;
+                this.Left = Screen.PrimaryScreen.WorkingArea.Right - this.Width;
+                this.Top = Screen.PrimaryScreen.WorkingArea.Bottom - this.Height;
                 this.Opacity = Settings.Default.windowTransparency;
 
                 if (Settings.Default.autoHide)
@@ -635,7 +636,10 @@ namespace Fenrovio
                     myTweets();
                 }
             }
-            catch{}
+            catch (Exception ex)
+            {
+                MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             
         }
 

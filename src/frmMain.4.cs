@@ -54,9 +54,9 @@ namespace Fenrovio
                 foreach (XmlNode followNode in followsNode)
                 {
                     htmlResults += Environment.NewLine + "  <tr onclick=\"window.external.TweetProfile('" + followNode.SelectSingleNode("screen_name").InnerText + "');\" style='cursor:hand; background-image: url(" + bgImage + "); background-repeat:repeat-x; background-color:#e2e2e2;'>"
-                    + "  <td valign='top' align='left' width='33'><img src='" + followNode.SelectSingleNode("profile_image_url").InnerText + "' height='30' alt='' /></td>" + Environment.NewLine
+                    + "  <td valign='top' align='left' width='33'><img src='" + HttpUtility.HtmlEncode(followNode.SelectSingleNode("profile_image_url").InnerText) + "' height='30' alt='' /></td>" + Environment.NewLine
                     + "  <td valign='top' align='left'>" + Environment.NewLine
-                    + "<div style='font-weight:bold'>" + followNode.SelectSingleNode("name").InnerText + "</div>" + Environment.NewLine
+                    + "<div style='font-weight:bold'>" + HttpUtility.HtmlEncode(followNode.SelectSingleNode("name").InnerText) + "</div>" + Environment.NewLine
                     + "<div id='tweetbody' style='overflow:hidden'>" + followNode.SelectSingleNode("screen_name").InnerText + " <span style='color:#666666'>/ " + followNode.SelectSingleNode("followers_count").InnerText + " followers</span>";
                     if (followNode.SelectSingleNode("protected").InnerText == "true")
                     {
@@ -164,6 +164,9 @@ namespace Fenrovio
                 catch (Exception ex)
                 {
                     MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    changeNotificationIcon(0, "Fenrovio");
+                    this.Cursor = Cursors.Default;
+                    return;
                 }
 
                 XmlDocument doc = new XmlDocument();
@@ -179,7 +182,7 @@ namespace Fenrovio
                     foreach (XmlNode updateNode in tweetNode)
                     {
                         StringBuilder strTemplate = new StringBuilder(tweetTemplate);
-                        string strText = updateNode.SelectSingleNode("text").InnerText;
+                        string strText = HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(updateNode.SelectSingleNode("text").InnerText));
                         strText = Resources.LinkParser.ConvertUrlsToLinks(strText);
                         strText = Resources.LinkParser.ConvertUsersToLinks(strText);
                         strText = Resources.LinkParser.ConvertHashTagsToLinks(strText);
@@ -226,8 +229,8 @@ namespace Fenrovio
                             strTemplate.Replace("{TWEET-GEOLOC}", "none");
                         }
 
-                        strTemplate.Replace("{TWEET-IMAGE}", updateNode.SelectSingleNode("user/profile_image_url").InnerText);
-                        strTemplate.Replace("{TWEET-MESSAGE}", HttpUtility.HtmlDecode(strText));
+                        strTemplate.Replace("{TWEET-IMAGE}", HttpUtility.HtmlEncode(updateNode.SelectSingleNode("user/profile_image_url").InnerText));
+                        strTemplate.Replace("{TWEET-MESSAGE}", strText);
 
                         html += strTemplate.ToString();
                     }
@@ -239,9 +242,9 @@ namespace Fenrovio
 
                     this.Invoke(new delegateProfile(updateMyProfileBrowser));
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 changeNotificationIcon(0, "Fenrovio");
@@ -371,9 +374,9 @@ namespace Fenrovio
                 foreach (XmlNode followNode in followsNode)
                 {
                     htmlResults += Environment.NewLine + "  <tr onclick=\"window.external.TweetProfile('" + followNode.SelectSingleNode("screen_name").InnerText + "');\" style='cursor:hand; background-image: url(" + bgImage + "); background-repeat:repeat-x; background-color:#e2e2e2;'>"
-                    + "  <td valign='top' align='left' width='33'><img src='" + followNode.SelectSingleNode("profile_image_url").InnerText + "' height='30' alt='' /></td>" + Environment.NewLine
+                    + "  <td valign='top' align='left' width='33'><img src='" + HttpUtility.HtmlEncode(followNode.SelectSingleNode("profile_image_url").InnerText) + "' height='30' alt='' /></td>" + Environment.NewLine
                     + "  <td valign='top' align='left'>" + Environment.NewLine
-                    + "<div style='font-weight:bold'>" + followNode.SelectSingleNode("name").InnerText + "</div>" + Environment.NewLine
+                    + "<div style='font-weight:bold'>" + HttpUtility.HtmlEncode(followNode.SelectSingleNode("name").InnerText) + "</div>" + Environment.NewLine
                     + "<div id='tweetbody' style='overflow:hidden'>" + followNode.SelectSingleNode("screen_name").InnerText + " <span style='color:#666666'>/ " + followNode.SelectSingleNode("followers_count").InnerText + " followers</span>";
                     if (followNode.SelectSingleNode("protected").InnerText == "true")
                     {
@@ -496,7 +499,7 @@ namespace Fenrovio
                     lblFriendProfileFollowers.Text = doc.SelectSingleNode("user/followers_count").InnerText + " followers";
                     selUserImage = doc.SelectSingleNode("user/profile_image_url").InnerText;
                     selUserName = doc.SelectSingleNode("user/screen_name").InnerText;
-                    selUserStatus = doc.SelectSingleNode("user/status/text").InnerText;
+                    selUserStatus = doc.SelectSingleNode("user/status/text")?.InnerText ?? "";
 
                     if (friendshipExistsReverse(currentProfilePage.ToLower()))
                     {

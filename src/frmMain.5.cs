@@ -11,6 +11,7 @@ using Fenrovio.Resources;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Runtime.Serialization.Json;
+using System.Web.Script.Serialization;
 
 
 using System.Drawing.Imaging;
@@ -113,7 +114,7 @@ namespace Fenrovio
 
 
 
-                        tweetRow.Replace("{TWEET-IMAGE}", node.SelectSingleNode("user/profile_image_url").InnerText);
+                        tweetRow.Replace("{TWEET-IMAGE}", System.Web.HttpUtility.HtmlEncode(node.SelectSingleNode("user/profile_image_url").InnerText));
                         tweetRow.Replace("{TWEET-MESSAGE}", tweetMessage);
 
                         html += tweetRow.ToString();
@@ -133,8 +134,9 @@ namespace Fenrovio
                     if (page == 1) { doc.OpenNew(false); }
                     doc.Write(html);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 #endregion
 
@@ -280,8 +282,9 @@ namespace Fenrovio
                     if (page == 1) { doc.OpenNew(false); }
                     doc.Write(html);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 #endregion
 
@@ -380,7 +383,8 @@ namespace Fenrovio
             string html = "<html><head>" + Environment.NewLine;
             html += "<style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11pt;} h1 { font-size:16pt; } a {  font-size:11pt; color: navy; text-decoration:underline; }</style>";
             html += "</head><body><h1>Currently trending topics</h1><script type='text/javascript'>";
-            html += "var response = eval(" + results.ToString() + ");";
+            // The response is read as data and written back as a script literal, so none of it runs as code.
+            html += "var response = eval(" + new JavaScriptSerializer().Serialize(new JavaScriptSerializer().DeserializeObject(results)) + ");";
             html += "var trends = eval( response.trends );";
             html += "for (var trend in trends) {" + Environment.NewLine;
             html += "  for (i=0; i<trend.length; i++) {" + Environment.NewLine;
@@ -407,7 +411,8 @@ namespace Fenrovio
             string html = "<html><head>" + Environment.NewLine;
             html += "<style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11pt;} h1 { font-size:16pt; } a {  font-size:11pt; color: navy; text-decoration:underline; }</style>";
             html += "</head><body><h1>Trending topics for this week</h1><script type='text/javascript'>";
-            html += "var response = eval(" + results.ToString() + ");";
+            // The response is read as data and written back as a script literal, so none of it runs as code.
+            html += "var response = eval(" + new JavaScriptSerializer().Serialize(new JavaScriptSerializer().DeserializeObject(results)) + ");";
             html += "var trends = eval( response.trends );";
             html += "for (var trend in trends) {" + Environment.NewLine;
             html += "  for (i=0; i<trend.length; i++) {" + Environment.NewLine;
@@ -555,8 +560,9 @@ namespace Fenrovio
                     if (page == 1) { doc.OpenNew(false); }
                     doc.Write(html);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 #endregion
 

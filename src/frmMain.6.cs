@@ -184,8 +184,8 @@ namespace Fenrovio
                 XmlDocument xmlStatusDoc = new XmlDocument();
                 xmlStatusDoc.LoadXml(results);
                         
-                // Any exception while building or writing the page is swallowed. The cursor is
-                // still restored below.
+                // Any exception while building or writing the page is shown. The cursor is still
+                // restored below.
                 try
                 {
                     XmlNodeList lstListNodes = xmlStatusDoc.SelectNodes("/statuses/status");
@@ -299,8 +299,9 @@ namespace Fenrovio
 
                     hdoc.Write(strStatuses);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             this.Cursor = Cursors.Default;
@@ -432,8 +433,9 @@ namespace Fenrovio
 
                     hdoc.Write(strStatuses);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             this.Cursor = Cursors.Default;
@@ -566,8 +568,9 @@ namespace Fenrovio
 
                     hdoc.Write(strStatuses);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             this.Cursor = Cursors.Default;

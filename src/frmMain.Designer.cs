@@ -369,6 +369,8 @@ namespace Fenrovio {
                 catch (Exception e)
                 {
                     DevComponents.DotNetBar.MessageBoxEx.Show(this, e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Cursor = Cursors.Default;
+                    return;
                 }                
 
                 XmlDocument xmlDoc0 = new XmlDocument();
@@ -424,7 +426,7 @@ namespace Fenrovio {
                             sb0.Replace("{TWEET-GEOLOC}", "none");
                         }
 
-                        sb0.Replace("{TWEET-IMAGE}", myTweet.SelectSingleNode("user/profile_image_url").InnerText);
+                        sb0.Replace("{TWEET-IMAGE}", System.Web.HttpUtility.HtmlEncode(myTweet.SelectSingleNode("user/profile_image_url").InnerText));
                         sb0.Replace("{TWEET-MESSAGE}", tweetText);
 
                         response1 += sb0.ToString();
@@ -448,9 +450,9 @@ namespace Fenrovio {
                     }
                     webDoc.Write(response1);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 // Clean up

@@ -328,7 +328,8 @@ namespace Fenrovio
 
         private void updateMentionsThread()
         {
-            updateMentions();
+            // The update sets the form's controls, so it runs on the form's own thread.
+            this.Invoke(new delegateMentions(updateMentions));
         }
 
         private void updateMentions()
@@ -371,6 +372,9 @@ namespace Fenrovio
                 catch (Exception expError)
                 {
                     MessageBoxEx.Show(this, expError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    changeNotificationIcon(0, "Fenrovio");
+                    this.Cursor = Cursors.Default;
+                    return;
                 }
                 
                 XmlDocument doc = new XmlDocument();
@@ -537,6 +541,8 @@ namespace Fenrovio
                     catch (Exception expError)
                     {
                         MessageBoxEx.Show(this, expError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Cursor = Cursors.Default;
+                        return;
                     }
                     
                     XmlDocument doc = new XmlDocument();
@@ -610,9 +616,10 @@ namespace Fenrovio
 
                         this.Cursor = Cursors.Default;
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // something went wrong
+                        MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Cursor = Cursors.Default;
                     }
                 }
                 catch (Exception exp)
@@ -643,7 +650,8 @@ namespace Fenrovio
 
         public void updateDMThread()
         {
-            updateMessages();
+            // The update sets the form's controls, so it runs on the form's own thread.
+            this.Invoke(new delegateMentions(updateMessages));
         }
 
         #endregion

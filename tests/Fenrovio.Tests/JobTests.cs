@@ -130,9 +130,18 @@ namespace Fenrovio.Tests
             using (App app = new App())
             {
                 app.Tweet("bob", "@alice are you there?");
-                app.Click("rbnMentions");
-                app.Pump(() => app.Html("webBrowserMentions").Contains("are you there?"));
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    app.Click("rbnMentions");
+                    app.Pump(() => app.Html("webBrowserMentions").Contains("are you there?"));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
                 Assert.Contains("are you there?", app.Html("webBrowserMentions"));
+                Assert.Empty(app.Messages);
                 Assert.True(app.Get<RibbonPanel>("ribbonPanel6").Visible);
                 lock (app.Server.State)
                 {
@@ -205,14 +214,19 @@ namespace Fenrovio.Tests
         {
             using (App app = new App())
             {
+                app.Tweet("alice", "Write &lt;b&gt; for bold");
                 app.Click("rbnProfile");
                 app.Pump(() => app.Html("webBrowserMyProfile").Contains("see you at the"));
                 Assert.Contains("see you at the", app.Html("webBrowserMyProfile"));
+                Assert.Contains("Write &lt;b&gt; for bold", app.Html("webBrowserMyProfile"));
+                Assert.DoesNotContain("<b>", app.Html("webBrowserMyProfile"));
+                app.Server.State.FindUser("dave").Name = "Dave <3 Doyle";
                 app.Click("buttonUserFollowing");
                 Assert.Contains("Bob Baker", app.Html("webBrowserMyFollowing"));
                 Assert.DoesNotContain("Carol Chen", app.Html("webBrowserMyFollowing"));
                 app.Click("buttonUserFollowers");
                 Assert.Contains("Carol Chen", app.Html("webBrowserMyFollowers"));
+                Assert.Contains("Dave &lt;3 Doyle", app.Html("webBrowserMyFollowers"));
                 Assert.DoesNotContain("Bob Baker", app.Html("webBrowserMyFollowers"));
             }
         }
@@ -373,8 +387,10 @@ namespace Fenrovio.Tests
                 Assert.Contains("see you at the", app.Html("webBrowserFriendMentions"));
                 app.Click("buttonFriendFollowing");
                 Assert.Contains("Carol Chen", app.Html("webBrowserFriendFollowing"));
+                app.Server.State.FindUser("bob").Name = "Bob <3 Baker";
                 app.Click("buttonFriendFollowers");
                 Assert.Contains("Erin Ellis", app.Html("webBrowserFriendFollowers"));
+                Assert.Contains("Bob &lt;3 Baker", app.Html("webBrowserFriendFollowers"));
             }
         }
 
@@ -383,6 +399,7 @@ namespace Fenrovio.Tests
         {
             using (App app = new App())
             {
+                app.Server.State.Statuses.RemoveAll(s => s.UserId == 5);
                 app.OnDialog = f =>
                 {
                     f.Controls.OfType<TextBox>().Single().Text = "Erin";
