@@ -18,11 +18,11 @@ namespace Fenrovio {
 
                 case 1:
 
-                    tweetBackground = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\2-bg.png";
-                    tweetBackgroundReply = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\2-bg-mentions.png";
-                    tweetBackgroundMine = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\2-bg-mine.png";
+                    tweetBackground = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\2-bg.png";
+                    tweetBackgroundReply = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\2-bg-mentions.png";
+                    tweetBackgroundMine = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\2-bg-mine.png";
 
-                    string geoLocPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\geoloc.png";
+                    string geoLocPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\geoloc.png";
 
                     tweetTemplate = "<table width='100%' cellspacing='1' cellpadding='0' style='background-color:#d2d2d2;'>" + Environment.NewLine +
                         "  <tr onclick=\"window.external.TweetView('{TWEET-ID}');\" style='cursor:hand; background-color:#d2d2d2;'>" + Environment.NewLine +
@@ -46,11 +46,11 @@ namespace Fenrovio {
 
                 default:
 
-                    tweetBackground = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\bg.png";
-                    tweetBackgroundReply = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\bg-mentions.png";
-                    tweetBackgroundMine = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\bg-mine.png";
+                    tweetBackground = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
+                    tweetBackgroundReply = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg-mentions.png";
+                    tweetBackgroundMine = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg-mine.png";
 
-                    string geoLocPath2 = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\geoloc.png";
+                    string geoLocPath2 = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\geoloc.png";
 
                     tweetTemplate = "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine +
                         "  <tr onclick=\"window.external.TweetView('{TWEET-ID}');\" style='cursor:hand; background-image: url({TWEET-BACKGROUND}); background-repeat:repeat-x; background-color:#e2e2e2;'>" + Environment.NewLine +
@@ -94,14 +94,13 @@ namespace Fenrovio {
 
             if (result == DialogResult.Yes) {
 
-                var operation0 = clientInfo.CreateRequest()
+                var operation = clientInfo.CreateRequest()
                     .AuthenticateWith(consumerKey, consumerSecret, Properties.Settings.Default.auth, Properties.Settings.Default.authSecret)
                     .Lists()
                     .DeleteList(userId, listId)
                     .AsXml();
 
-                var response0 = operation0.Request();
-                string rawResult0 = response0.Response;
+                operation.Request();
 
                 btnListsMine.RaiseClick();
                 loadedLists = false;
@@ -113,7 +112,7 @@ namespace Fenrovio {
 
                 this.Cursor = Cursors.AppStarting;
 
-                string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\wait.gif";
+                string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
 
                 HtmlDocument doc0 = myBrowser.Document;
                 string response0 = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
@@ -128,8 +127,7 @@ namespace Fenrovio {
                     .GetListsBy(user)
                     .AsXml();
 
-                var response = operation.Request();
-                string rawResult = response.Response;
+                string rawResult = operation.Request().Response;
 
                 xmlDoc.LoadXml(rawResult);
 
@@ -140,9 +138,8 @@ namespace Fenrovio {
                 string htmlDeleteIcon = "";
 
                 response1 += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
-                string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\bg.png";
-                string protectedPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\protected.png";
-                string deletePath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\garbage.png";
+                string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
+                string deletePath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\garbage.png";
 
                 foreach (XmlNode myList in myLists) {
                     if (myTwitterUser == user) {
@@ -182,10 +179,9 @@ namespace Fenrovio {
                     .IsUserFollowerOf(owner, listId, user)
                     .AsXml();
 
-                var response = operation.Request();
-                string rawResult = response.Response;
+                string rawResult = operation.Request().Response;
 
-                if (rawResult.ToString().Contains("<hash>"))
+                if (rawResult.Contains("<hash>"))
                 {
                     // not following
                     return false;
@@ -203,7 +199,7 @@ namespace Fenrovio {
 
                 this.Cursor = Cursors.AppStarting;
 
-                string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\wait.gif";
+                string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
 
                 HtmlDocument doc0 = myBrowser.Document;
                 string response0 = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
@@ -219,8 +215,7 @@ namespace Fenrovio {
                     .GetSubscriptions(user)
                     .AsXml();
 
-                var response = operation.Request();
-                string rawResult = response.Response;
+                string rawResult = operation.Request().Response;
 
                 xmlDoc.LoadXml(rawResult);
 
@@ -228,10 +223,7 @@ namespace Fenrovio {
 
                 string response1 = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
                 response1 += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
-                string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\bg.png";
-                string protectedPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\protected.png";
-                string subscribePath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\branch_add.png";
-                string unsubscribePath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\branch_delete.png";
+                string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
 
                 foreach (XmlNode myList in myLists) {
                     response1 += Environment.NewLine +
@@ -260,7 +252,7 @@ namespace Fenrovio {
 
                 this.Cursor = Cursors.AppStarting;
 
-                string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\wait.gif";
+                string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
 
                 HtmlDocument doc0 = myBrowser.Document;
                 string response0 = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
@@ -277,8 +269,7 @@ namespace Fenrovio {
                     .GetMemberships(user)
                     .AsXml();
 
-                var response = operation.Request();
-                string rawResult = response.Response;
+                string rawResult = operation.Request().Response;
 
                 xmlDoc.LoadXml(rawResult);
 
@@ -287,10 +278,7 @@ namespace Fenrovio {
                 string response1 = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
                 response1 += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
 
-                string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\bg.png";
-                string protectedPath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\protected.png";
-                string subscribePath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\branch_add.png";
-                string unsubscribePath = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\branch_delete.png";
+                string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
 
                 foreach (XmlNode myList in myLists) {
                     response1 += Environment.NewLine +
@@ -362,8 +350,7 @@ namespace Fenrovio {
                     .Take(count)
                     .AsXml();
                 
-                    var response = operation.Request();
-                    operationResult = response.Response;
+                    operationResult = operation.Request().Response;
                 }
 
                 catch (Exception e)

@@ -61,7 +61,7 @@ namespace Fenrovio
                             {
                                 if (currentPhoto != "")
                                 {
-                                    var photo = FluentTwitter
+                                    FluentTwitter
                                         .CreateRequest(clientInfo)
                                         .AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                                         .Configuration.UseUrlShortening(urlProvider)
@@ -69,18 +69,16 @@ namespace Fenrovio
                                         .PostPhoto(currentPhoto,photoProvider)
                                         .Statuses()
                                         .Update(tweetText).AsXml()
-                                        .Request()
-                                        .Response;
+                                        .Request();
                                 }
                                 else {
-                                    var photo = FluentTwitter
+                                    FluentTwitter
                                     .CreateRequest(clientInfo)
                                     .AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                                     .Configuration.UseUrlShortening(urlProvider)
                                     .Statuses()
                                     .Update(tweetText).AsXml()
-                                    .Request()
-                                    .Response;
+                                    .Request();
                                 }
                             }
                         }
@@ -90,7 +88,7 @@ namespace Fenrovio
                             {
                                 if (currentPhoto != "")
                                 {
-                                    var photo = FluentTwitter
+                                    FluentTwitter
                                         .CreateRequest(clientInfo)
                                         .AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                                         .Configuration.UseUrlShortening(urlProvider)
@@ -99,20 +97,18 @@ namespace Fenrovio
                                         .Statuses()
                                         .Update(tweetText)
                                         .InReplyToStatus(inReplyTo).AsXml()
-                                        .Request()
-                                        .Response;
+                                        .Request();
                                 }
                                 else
                                 {
-                                    var photo = FluentTwitter
+                                    FluentTwitter
                                    .CreateRequest(clientInfo)
                                    .AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                                    .Configuration.UseUrlShortening(urlProvider)
                                    .Statuses()
                                    .Update(tweetText)
                                    .InReplyToStatus(inReplyTo).AsXml()
-                                   .Request()
-                                   .Response;
+                                   .Request();
                                 }
                             }
                         }
@@ -126,7 +122,7 @@ namespace Fenrovio
                                 //decrypt
                                 string decryptedString = Encryption.Decrypt(Settings.Default.twitterPassword, true);
 
-                                var photo = FluentTwitter
+                                FluentTwitter
                                     .CreateRequest(clientInfo)
                                     .AuthenticateAs(Settings.Default.twitterUsername, decryptedString)
                                     .Configuration.UseUrlShortening(urlProvider)
@@ -134,19 +130,17 @@ namespace Fenrovio
                                     .PostPhoto(currentPhoto, photoProvider)
                                     .Statuses()
                                     .Update(tweetText).AsXml()
-                                    .Request()
-                                    .Response;
+                                    .Request();
                             }
                             else
                             {
-                                var photo = FluentTwitter
+                                FluentTwitter
                                    .CreateRequest(clientInfo)
                                    .AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                                    .Configuration.UseUrlShortening(urlProvider)
                                    .Statuses()
                                    .Update(tweetText).AsXml()
-                                   .Request()
-                                   .Response;
+                                   .Request();
                             }
                         }
                         
@@ -220,11 +214,11 @@ namespace Fenrovio
                 if (setFavourite)
                 {
                     var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
-                    var response = twitter.Favorites().Favorite(currentTweet).AsXml().Request();
+                    twitter.Favorites().Favorite(currentTweet).AsXml().Request();
                 }
                 else {
                     var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
-                    var response = twitter.Favorites().Unfavorite(currentTweet).AsXml().Request();
+                    twitter.Favorites().Unfavorite(currentTweet).AsXml().Request();
                 }
             }
         }
@@ -264,8 +258,7 @@ namespace Fenrovio
                 {
                     var twitter = FluentTwitter.CreateRequest(clientInfo).AuthenticateWith(consumerKey, consumerSecret, Settings.Default.auth, Settings.Default.authSecret);
                     // Skip receives the page number, not an item offset.
-                    var response2 = twitter.Favorites().GetFavorites().Skip(page).Take(count).AsXml().Request();
-                    response = response2.Response;
+                    response = twitter.Favorites().GetFavorites().Skip(page).Take(count).AsXml().Request().Response;
 
                     XmlDocument xmlReader = new XmlDocument();
                     xmlReader.LoadXml(response);
@@ -449,7 +442,7 @@ namespace Fenrovio
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //Check for updates now
-            Utilities.returnPath(Application.ExecutablePath.ToString());
+            Utilities.returnPath(Application.ExecutablePath);
             ProcessStartInfo start = new ProcessStartInfo();
             // Relative file name, resolved against the current working directory.
             start.FileName = "updater.exe";

@@ -22,7 +22,7 @@ namespace Fenrovio
             if (rateLimitStatus())
             {
                 this.Cursor = Cursors.AppStarting;
-                string loadBar = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\wait.gif";
+                string loadBar = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
                 HtmlDocument currentDocument = myBrowser.Document;
                 string waitHTML = "<html><body><img src='" + loadBar + "' /> Loading...</body></html>";
                 currentDocument.OpenNew(false);
@@ -47,10 +47,10 @@ namespace Fenrovio
                     doc.LoadXml(_response);
                 }
                 XmlNodeList followsNode = doc.SelectNodes("/users/user");
-                string protectedIcon = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath.ToString()) + "res\\protected.png";
+                string protectedIcon = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath) + "res\\protected.png";
                 string htmlResults = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
                 htmlResults += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + System.Environment.NewLine;
-                string bgImage = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath.ToString()) + "res\\bg.png";
+                string bgImage = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath) + "res\\bg.png";
                 foreach (XmlNode followNode in followsNode)
                 {
                     htmlResults += Environment.NewLine + "  <tr onclick=\"window.external.TweetProfile('" + followNode.SelectSingleNode("screen_name").InnerText + "');\" style='cursor:hand; background-image: url(" + bgImage + "); background-repeat:repeat-x; background-color:#e2e2e2;'>"
@@ -100,8 +100,7 @@ namespace Fenrovio
                         myTwitterUser = u.ScreenName;
                         myTwitterId = u.Id;
 
-                        Image fetchImage = imageHost.getImage(u.ProfileImageUrl);
-                        pictireMyAccountImage.Image = Fenrovio.Resources.Images.Resize(fetchImage, 15, 15, false);
+                        pictireMyAccountImage.Image = Fenrovio.Resources.Images.Resize(imageHost.getImage(u.ProfileImageUrl), 15, 15, false);
 
                         
                         lblMyProfileLocation.Text = u.Location;
@@ -339,7 +338,7 @@ namespace Fenrovio
             if (rateLimitStatus())
             {
                 this.Cursor = Cursors.AppStarting;
-                string loadBar = Resources.Utilities.returnPath(Application.ExecutablePath.ToString()) + "res\\wait.gif";
+                string loadBar = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
                 HtmlDocument currentDocument = myBrowser.Document;
                 string waitHTML = "<html><body><img src='" + loadBar + "' /> Loading...</body></html>";
                 currentDocument.OpenNew(false);
@@ -367,10 +366,10 @@ namespace Fenrovio
                 }
 
                 XmlNodeList followsNode = doc.SelectNodes("/users/user");
-                string protectedIcon = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath.ToString()) + "res\\protected.png";
+                string protectedIcon = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath) + "res\\protected.png";
                 string htmlResults = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
                 htmlResults += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + System.Environment.NewLine;
-               string bgImage = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath.ToString()) + "res\\bg.png";
+               string bgImage = Resources.Utilities.returnPath(System.Windows.Forms.Application.ExecutablePath) + "res\\bg.png";
                 foreach (XmlNode followNode in followsNode)
                 {
                     htmlResults += Environment.NewLine + "  <tr onclick=\"window.external.TweetProfile('" + followNode.SelectSingleNode("screen_name").InnerText + "');\" style='cursor:hand; background-image: url(" + bgImage + "); background-repeat:repeat-x; background-color:#e2e2e2;'>"
@@ -555,7 +554,7 @@ namespace Fenrovio
                     var _query = FluentTwitter.CreateRequest(clientInfo)
                         .Authentication.AuthenticateWith(consumerKey, consumerSecret, Fenrovio.Properties.Settings.Default.auth, Fenrovio.Properties.Settings.Default.authSecret)
                         .Friendships().Destroy(currentProfilePage.ToLower()).UsingHttpPost().AsXml();
-                    string _response = _query.Request().Response;
+                    _query.Request();
                     btnFriendFollow.Text = "Follow";
                     this.btnFriendFollow.Image = global::Fenrovio.Properties.Resources.redo;
                 }
@@ -572,7 +571,7 @@ namespace Fenrovio
                     var _query = FluentTwitter.CreateRequest(clientInfo)
                         .Authentication.AuthenticateWith(consumerKey, consumerSecret, Fenrovio.Properties.Settings.Default.auth, Fenrovio.Properties.Settings.Default.authSecret)
                         .Friendships().Befriend(currentProfilePage.ToLower()).WithNotifications().AsXml();
-                    string _response = _query.Request().Response;
+                    _query.Request();
 
                     btnFriendFollow.Text = "Stop Following";
                     this.btnFriendFollow.Image = global::Fenrovio.Properties.Resources.delete;

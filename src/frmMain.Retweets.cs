@@ -33,7 +33,7 @@ namespace Fenrovio
                         .AuthenticateWith(consumerKey, consumerSecret, Properties.Settings.Default.auth, Properties.Settings.Default.authSecret)
                         .Lists().Follow(currentListName, currentList).AsXml();
 
-                    String resultFollow = follow.Request().Response;
+                    follow.Request();
                     // The caption flips as soon as Request() returns, whatever the response body
                     // holds.
                     buttonListSub.Text = "Unsubscribe from this list";
@@ -46,7 +46,7 @@ namespace Fenrovio
                             .AuthenticateWith(consumerKey, consumerSecret, Properties.Settings.Default.auth, Properties.Settings.Default.authSecret)
                             .Lists().Unfollow(currentListName, currentList).AsXml();
 
-                String resultUnsub = subscribe.Request().Response;
+                subscribe.Request();
                 buttonListSub.Text = "Subscribe to this list";
             }
         }
@@ -127,13 +127,11 @@ namespace Fenrovio
             // request would be sent.
             if (rateLimitStatus())
             {
-                XmlDocument xmlListDoc = new XmlDocument();
-
                 var addLists = FluentTwitter.CreateRequest(clientInfo)
                             .AuthenticateWith(consumerKey, consumerSecret, Properties.Settings.Default.auth, Properties.Settings.Default.authSecret)
                             .Lists().AddMemberTo(myTwitterUser, listID, currentUserLong).AsXml();
 
-                String results = addLists.Request().Response;
+                addLists.Request();
 
             }
         }
@@ -198,7 +196,7 @@ namespace Fenrovio
                         x++;
                         // Each row starts from a fresh copy of tweetTemplate so that every
                         // placeholder is still present to replace.
-                        StringBuilder strTemplate = new StringBuilder((tweetTemplate));
+                        StringBuilder strTemplate = new StringBuilder(tweetTemplate);
 
                         string tweetText;
                         string tweetUser;
@@ -350,7 +348,7 @@ namespace Fenrovio
 
                         //paint each row
                         x++;
-                        StringBuilder strTemplate = new StringBuilder((tweetTemplate));
+                        StringBuilder strTemplate = new StringBuilder(tweetTemplate);
 
                         string tweetText;
                         string tweetUser;
@@ -485,7 +483,7 @@ namespace Fenrovio
 
                         //paint each row
                         x++;
-                        StringBuilder strTemplate = new StringBuilder((tweetTemplate));
+                        StringBuilder strTemplate = new StringBuilder(tweetTemplate);
 
                         string tweetText;
                         string tweetUser;
@@ -651,7 +649,7 @@ namespace Fenrovio
             webBrowserFriendFollowing.ObjectForScripting = new ScriptingObject(this);
             webBrowserFriendFollowers.ObjectForScripting = new ScriptingObject(this);
             webBrowserFriendMentions.ObjectForScripting = new ScriptingObject(this);
-            webBrowserSearchResults.ObjectForScripting = new ScriptingObject(this); ;
+            webBrowserSearchResults.ObjectForScripting = new ScriptingObject(this);
             webBrowserMessagesInbox.ObjectForScripting = new ScriptingObject(this);
             webBrowserMessagesSent.ObjectForScripting = new ScriptingObject(this);
             webBrowserListsAddedTo.ObjectForScripting = new ScriptingObject(this);

@@ -51,7 +51,7 @@ namespace Fenrovio
                         .Skip(page)
                         .Take(count);
 
-                    results = ((WebQueryResult)service.AsXml().Request()).Response;
+                    results = service.AsXml().Request().Response;
                 }
                 catch (Exception ex)
                 {
@@ -173,7 +173,7 @@ namespace Fenrovio
                         .Skip(page)
                         .Take(count);
 
-                    results = ((WebQueryResult)service.AsAtom().Request()).Response;
+                    results = service.AsAtom().Request().Response;
                 }
                 catch (Exception ex)
                 {
@@ -325,7 +325,7 @@ namespace Fenrovio
                 .AuthenticateWith(this.consumerKey, this.consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                 .Account().GetRateLimitStatus();
 
-            var results2 = ((WebQueryResult)api2.AsXml().Request()).Response;
+            var results2 = api2.AsXml().Request().Response;
             XmlDocument xml = new XmlDocument();
             xml.LoadXml(results2);
 
@@ -340,7 +340,7 @@ namespace Fenrovio
                 .AuthenticateWith(this.consumerKey, this.consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                 .Account().GetRateLimitStatus();
 
-            var results2 = ((WebQueryResult)api2.AsXml().Request()).Response;
+            var results2 = api2.AsXml().Request().Response;
             XmlDocument xml = new XmlDocument();
             xml.LoadXml(results2);
 
@@ -374,8 +374,7 @@ namespace Fenrovio
             var service = FluentTwitter.CreateRequest(clientInfo)
                 .AuthenticateWith(this.consumerKey, this.consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                 .Search().Trends().Current();
-            ITwitterLeafNode node = service;
-            string results = ((WebQueryResult)node.Request()).Response;
+            string results = service.Request().Response;
 
             HtmlDocument doc = webBrowserSearchResults.Document;
             doc.OpenNew(false);
@@ -402,8 +401,7 @@ namespace Fenrovio
             var service = FluentTwitter.CreateRequest(clientInfo)
                 .AuthenticateWith(this.consumerKey, this.consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                 .Search().Trends().Weekly();
-            ITwitterLeafNode node = service;
-            string results = ((WebQueryResult)node.Request()).Response;
+            string results = service.Request().Response;
 
             HtmlDocument doc = webBrowserSearchResults.Document;
             doc.OpenNew(false);
@@ -455,7 +453,7 @@ namespace Fenrovio
                         .Take(count)
                         .Skip(page);
 
-                    results = ((WebQueryResult)service.AsAtom().Request()).Response;
+                    results = service.AsAtom().Request().Response;
                 }
                 else
                 {
@@ -465,7 +463,7 @@ namespace Fenrovio
                         .Take(count)
                         .Skip(page);
 
-                    results = ((WebQueryResult)service.AsAtom().Request()).Response;
+                    results = service.AsAtom().Request().Response;
                 }
 
 

@@ -10,7 +10,6 @@ using Fenrovio.Resources;
 using Dimebrain.TweetSharp.Fluent;
 using Dimebrain.TweetSharp.Core.OAuth;
 using Dimebrain.TweetSharp.Model;
-using System.Xml;
 using Dimebrain.TweetSharp;
 
 namespace Fenrovio
@@ -76,7 +75,7 @@ namespace Fenrovio
 
                         StringBuilder sbDMT = new StringBuilder(dmTemplate);
 
-                        string getDM = node.SelectSingleNode("text").InnerText.ToString();
+                        string getDM = node.SelectSingleNode("text").InnerText;
 
                         getDM = LinkParser.ConvertUrlsToLinks(getDM);
                         getDM = LinkParser.ConvertUsersToLinks(getDM);
@@ -317,7 +316,7 @@ namespace Fenrovio
                                 }
                                 else
                                 {
-                                    getTweet = node.SelectSingleNode("text").InnerText.ToString();
+                                    getTweet = node.SelectSingleNode("text").InnerText;
                                     tweetName = node.SelectSingleNode("user/screen_name").InnerText;
                                     tweetImage = node.SelectSingleNode("user/profile_image_url").InnerText;
                                 }

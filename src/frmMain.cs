@@ -313,7 +313,7 @@ namespace Fenrovio
 
         private void rbnMentions_Click(object sender, EventArgs e)
         {
-            ((DevComponents.DotNetBar.ButtonItem)rbnMentions).Image = Properties.Resources.mentions_old;
+            rbnMentions.Image = Properties.Resources.mentions_old;
             threadMentions = new Thread(new ThreadStart(updateMentionsThread));
             threadMentions.SetApartmentState(ApartmentState.STA);
             threadMentions.IsBackground = false;
@@ -367,7 +367,7 @@ namespace Fenrovio
                         .Take(count)
                         .AsXml();
 
-                    tweetsXML = ((WebQueryResult)inTheMentions.Request()).Response;
+                    tweetsXML = inTheMentions.Request().Response;
                 }
                 catch (Exception expError)
                 {
@@ -394,7 +394,7 @@ namespace Fenrovio
 
                     if (topMentionID > lastID)
                     {
-                        ((DevComponents.DotNetBar.ButtonItem)rbnMentions).Image = Properties.Resources.mentions_new;
+                        rbnMentions.Image = Properties.Resources.mentions_new;
                     }
                     
                     string strHtml = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
@@ -536,7 +536,7 @@ namespace Fenrovio
                             .Statuses()
                             .OnPublicTimeline();
 
-                        tweetsXML = ((WebQueryResult)tweetsInPublic.AsXml().Request()).Response;
+                        tweetsXML = tweetsInPublic.AsXml().Request().Response;
                     }
                     catch (Exception expError)
                     {
@@ -635,7 +635,7 @@ namespace Fenrovio
 
         private void rbnDirectMessages_Click(object sender, EventArgs e)
         {
-            ((DevComponents.DotNetBar.ButtonItem)rbnDirectMessages).Image = Properties.Resources.dm_old;
+            rbnDirectMessages.Image = Properties.Resources.dm_old;
             threadDM = new Thread(new ThreadStart(updateDMThread));
             threadDM.SetApartmentState(ApartmentState.STA);
             threadDM.IsBackground = false;

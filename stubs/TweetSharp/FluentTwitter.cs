@@ -31,11 +31,6 @@ namespace Dimebrain.TweetSharp.Fluent.Services
 
 namespace Dimebrain.TweetSharp.Fluent
 {
-    public interface ITwitterLeafNode
-    {
-        WebQueryResult Request();
-    }
-
     public static class FluentTwitter
     {
         // Base address of the service, ending in '/'.
@@ -48,7 +43,7 @@ namespace Dimebrain.TweetSharp.Fluent
     }
 
     // One class for the whole chain: each call records the path, method and values; Request() sends them.
-    public class TwitterRequest : ITwitterLeafNode
+    public class TwitterRequest
     {
         private readonly string userAgent;
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
