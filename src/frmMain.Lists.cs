@@ -319,7 +319,7 @@ namespace Fenrovio {
         {
 
             currentListPage = 1;
-            viewList(userId, listId, owner, 25, 1);
+            viewList(userId, listId, owner, currentTotal, 1);
         }
         private void viewList(string userId, string listId, bool owner, int count, int page) {
 

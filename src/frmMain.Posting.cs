@@ -237,9 +237,8 @@ namespace Fenrovio
 
         private void updateFavourites() {
             currentMyFavouritesPage = 1;
-            // A fresh load always starts at page 1 with 25 items. Later pages reuse currentTotal
-            // as the count.
-            updateFavourites(25, 1);
+            // A fresh load always starts at page 1. Every page takes currentTotal items.
+            updateFavourites(currentTotal, 1);
         }
 
         private void updateFavourites(int count, int page)
@@ -813,10 +812,10 @@ namespace Fenrovio
         {
             if (e.Button == MouseButtons.Left)
             {
-                // Releasing capture and sending a caption hit (2) to the window lets dragging the
-                // label move the window as if it were a title bar.
+                // Releasing capture and sending a caption hit (HT_CAPTION) to the window lets dragging
+                // the label move the window as if it were a title bar.
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 

@@ -139,7 +139,7 @@ namespace Fenrovio
         private void myTweets()
         {
             currentMyPage = 1;
-            myTweets(25, 1);
+            myTweets(currentTotal, 1);
         }
 
         private void myTweets(int count, int page)
@@ -592,7 +592,7 @@ namespace Fenrovio
         private void friendTweets()
         {
             currentFriendPage = 1;
-            friendTweets(25, 1);
+            friendTweets(currentTotal, 1);
         }
 
         #endregion

@@ -152,15 +152,15 @@ namespace Fenrovio
             // The page counter moves forward before the fetch. Page 1 is only reached again
             // through updateRTToMe(), which resets it.
             currentRTToMePage = currentRTToMePage + 1;
-            // Later pages use currentTotal as the page size rather than the 25 used for page 1.
-            // The link test in updateRTToMe compares against this same count.
+            // Every page uses currentTotal as the page size. The link test in updateRTToMe compares
+            // against this same count.
             updateRTToMe(currentTotal, currentRTToMePage);
         }
         private void updateRTToMe()
         {
             // Starting over at page 1 also clears the pane, because page 1 opens a new document.
             currentRTToMePage = 1;
-            updateRTToMe(25, 1);
+            updateRTToMe(currentTotal, 1);
         }
 
         private void updateRTToMe(int count, int page)
@@ -318,7 +318,7 @@ namespace Fenrovio
         private void updateRTOfMe()
         {
             currentRTOfMePage = 1;
-            updateRTOfMe(25, 1);
+            updateRTOfMe(currentTotal, 1);
         }
 
         private void updateRTOfMe(int count, int page)
@@ -453,7 +453,7 @@ namespace Fenrovio
         private void updateRTByMe()
         {
             currentRTByMePage = 1;
-            updateRTByMe(25, 1);
+            updateRTByMe(currentTotal, 1);
         }
 
         private void updateRTByMe(int count, int page)

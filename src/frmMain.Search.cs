@@ -153,7 +153,7 @@ namespace Fenrovio
         private void friendMentions()
         {
             this.currentFriendMentionsPage = 1;
-            this.friendMentions(25, 1);
+            this.friendMentions(this.currentTotal, 1);
         }
 
         private void friendMentions(int count, int page)

@@ -26,7 +26,7 @@ namespace Fenrovio
                 Settings.Default.Save();
             }
             currentMessagesPage = 1;
-            updateMessages(25, 1);
+            updateMessages(currentTotal, 1);
         }
         private void updateMessages(Int32 count, Int32 page) 
         {
@@ -139,7 +139,7 @@ namespace Fenrovio
         private void updateMessagesSent()
         {
             currentMessagesSentPage = 1;
-            updateMessagesSent(25, 1);
+            updateMessagesSent(currentTotal, 1);
         }
         private void updateMessagesSent(Int32 count, Int32 page)
         {
@@ -249,7 +249,7 @@ namespace Fenrovio
                 Settings.Default.Save();
             }
             currentPage = 1;
-            updateTweets(25, 1);
+            updateTweets(currentTotal, 1);
         }
         private void updateTweets(Int32 count, Int32 page)
         {

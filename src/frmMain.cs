@@ -342,7 +342,7 @@ namespace Fenrovio
             }
 
             currentMentionsPage = 1;
-            updateMentions(25, 1);
+            updateMentions(currentTotal, 1);
         }
 
         private void updateMentions(int count, int page)
@@ -516,7 +516,7 @@ namespace Fenrovio
         private void updatePublic()
         {
             currentPublicPage = 1;
-            updatePublic(25, 1);
+            updatePublic(currentTotal, 1);
         }
 
         private void updatePublic(int count, int page)
