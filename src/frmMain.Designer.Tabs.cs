@@ -514,7 +514,7 @@ namespace Fenrovio
             ((System.ComponentModel.ISupportInitialize)(this.contextMenuBar1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxAppTitle)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnMainClose)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictireMyAccountImage)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureMyAccountImage)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPhoto)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureTweetForward)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureTweetFavourite)).EndInit();

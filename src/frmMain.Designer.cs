@@ -55,7 +55,7 @@ namespace Fenrovio
             this.buttonForwardEmail = new DevComponents.DotNetBar.ButtonItem();
             this.pictureBoxAppTitle = new System.Windows.Forms.PictureBox();
             this.btnMainClose = new System.Windows.Forms.PictureBox();
-            this.pictireMyAccountImage = new System.Windows.Forms.PictureBox();
+            this.pictureMyAccountImage = new System.Windows.Forms.PictureBox();
             this.lblMyAccountName = new System.Windows.Forms.Label();
             this.imageListNotify = new System.Windows.Forms.ImageList(this.components);
             this.superTooltip1 = new DevComponents.DotNetBar.SuperTooltip();
@@ -214,7 +214,7 @@ namespace Fenrovio
             ((System.ComponentModel.ISupportInitialize)(this.contextMenuBar1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxAppTitle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnMainClose)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictireMyAccountImage)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureMyAccountImage)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPhoto)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureTweetForward)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureTweetFavourite)).BeginInit();
@@ -410,7 +410,7 @@ namespace Fenrovio
             this.superTooltip1.SetSuperTooltip(this.textMessage, new DevComponents.DotNetBar.SuperTooltipInfo("Post a new Tweet", "", "Enter your new message to post to Twitter her.  Click on >> or hit the Enter key" +
                     " to post.", null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
             this.textMessage.TabIndex = 3;
-            this.textMessage.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textMessage.TextChanged += new System.EventHandler(this.textMessage_TextChanged);
             this.textMessage.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textMessage_KeyDown);
             this.textMessage.MouseEnter += new System.EventHandler(this.frmMain_MouseEnter);
             // 
@@ -588,16 +588,16 @@ namespace Fenrovio
             this.btnMainClose.Click += new System.EventHandler(this.btnMainClose_Click);
             this.btnMainClose.MouseEnter += new System.EventHandler(this.btnMainClose_MouseEnter);
             // 
-            // pictireMyAccountImage
+            // pictureMyAccountImage
             // 
-            this.pictireMyAccountImage.BackColor = System.Drawing.Color.Transparent;
-            this.contextMenuBar1.SetContextMenuEx(this.pictireMyAccountImage, this.contextUser);
-            this.pictireMyAccountImage.Location = new System.Drawing.Point(259, 6);
-            this.pictireMyAccountImage.Name = "pictireMyAccountImage";
-            this.pictireMyAccountImage.Size = new System.Drawing.Size(17, 17);
-            this.pictireMyAccountImage.TabIndex = 9;
-            this.pictireMyAccountImage.TabStop = false;
-            this.pictireMyAccountImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblMyAccountName_MouseDown);
+            this.pictureMyAccountImage.BackColor = System.Drawing.Color.Transparent;
+            this.contextMenuBar1.SetContextMenuEx(this.pictureMyAccountImage, this.contextUser);
+            this.pictureMyAccountImage.Location = new System.Drawing.Point(259, 6);
+            this.pictureMyAccountImage.Name = "pictureMyAccountImage";
+            this.pictureMyAccountImage.Size = new System.Drawing.Size(17, 17);
+            this.pictureMyAccountImage.TabIndex = 9;
+            this.pictureMyAccountImage.TabStop = false;
+            this.pictureMyAccountImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblMyAccountName_MouseDown);
             // 
             // lblMyAccountName
             // 
@@ -898,7 +898,7 @@ namespace Fenrovio
             // 
             this.panel2.BackgroundImage = global::Fenrovio.Properties.Resources.title;
             this.panel2.Controls.Add(this.btnMainClose);
-            this.panel2.Controls.Add(this.pictireMyAccountImage);
+            this.panel2.Controls.Add(this.pictureMyAccountImage);
             this.panel2.Controls.Add(this.lblMyAccountName);
             this.panel2.Controls.Add(this.pictureBoxAppTitle);
             this.panel2.Location = new System.Drawing.Point(-4, -2);

@@ -114,10 +114,10 @@ namespace Fenrovio {
 
                 string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
 
-                HtmlDocument doc0 = myBrowser.Document;
-                string response0 = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
-                doc0.OpenNew(false);
-                doc0.Write(response0);
+                HtmlDocument doc = myBrowser.Document;
+                string waitHTML = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
+                doc.OpenNew(false);
+                doc.Write(waitHTML);
                 Refresh();
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -133,11 +133,11 @@ namespace Fenrovio {
 
                 XmlNodeList myLists;
                 myLists = xmlDoc.SelectNodes("/lists_list/lists/list");
-                string response1 = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
+                string htmlResults = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
                 string owner = "false";
                 string htmlDeleteIcon = "";
 
-                response1 += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
+                htmlResults += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
                 string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
                 string deletePath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\garbage.png";
 
@@ -146,21 +146,21 @@ namespace Fenrovio {
                         owner = "true";
                         htmlDeleteIcon = "<td align=\"right\" width=\"18\"><a onclick=\"window.external.DeleteList('" + myList.SelectSingleNode("user/id").InnerText + "', '" + myList.SelectSingleNode("id").InnerText + "');\"><img src='" + deletePath + "' border='0' alt='Delete this list' title='Delete this list' /></a></td>";
                     }
-                    response1 += Environment.NewLine +
+                    htmlResults += Environment.NewLine +
                         "  <tr style='cursor:hand; background-image: url(" + bgPath + "); background-repeat:repeat-x; background-color:#e2e2e2;'>" +
                         "  <td valign='top' align='left' onclick=\"window.external.ViewList('" + myList.SelectSingleNode("user/id").InnerText + "', '" + myList.SelectSingleNode("id").InnerText + "', " + owner + ");\" >" + Environment.NewLine +
                         "<div style='font-weight:bold'>" + System.Web.HttpUtility.HtmlEncode(myList.SelectSingleNode("name").InnerText) + "</div>" + Environment.NewLine +
                         "<div id='tweetbody' style='overflow:hidden; color:#666666;'>" + System.Web.HttpUtility.HtmlEncode(myList.SelectSingleNode("description").InnerText) + "</span></div>" + Environment.NewLine +
                         "<div id='tweetbody' style='overflow:hidden' color:#666666;'>" + myList.SelectSingleNode("subscriber_count").InnerText + " subscribers / " + myList.SelectSingleNode("member_count").InnerText + " members</span>";
-                    response1 += "</div>" + Environment.NewLine;
-                    response1 += "  </td>";
-                    response1 += htmlDeleteIcon;
-                    response1 += "</tr>" + Environment.NewLine;
+                    htmlResults += "</div>" + Environment.NewLine;
+                    htmlResults += "  </td>";
+                    htmlResults += htmlDeleteIcon;
+                    htmlResults += "</tr>" + Environment.NewLine;
                 }
-                response1 += "</table></body></html>";
+                htmlResults += "</table></body></html>";
 
-                doc0.OpenNew(false);
-                doc0.Write(response1);
+                doc.OpenNew(false);
+                doc.Write(htmlResults);
 
                 this.Cursor = Cursors.Default;
 
@@ -201,11 +201,11 @@ namespace Fenrovio {
 
                 string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
 
-                HtmlDocument doc0 = myBrowser.Document;
-                string response0 = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
+                HtmlDocument doc = myBrowser.Document;
+                string waitHTML = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
 
-                doc0.OpenNew(false);
-                doc0.Write(response0);
+                doc.OpenNew(false);
+                doc.Write(waitHTML);
                 Refresh();
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -221,26 +221,26 @@ namespace Fenrovio {
 
                 XmlNodeList myLists = xmlDoc.SelectNodes("/lists_list/lists/list");
 
-                string response1 = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
-                response1 += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
+                string htmlResults = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
+                htmlResults += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
                 string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
 
                 foreach (XmlNode myList in myLists) {
-                    response1 += Environment.NewLine +
+                    htmlResults += Environment.NewLine +
                         "  <tr onclick=\"window.external.ViewList('" + myList.SelectSingleNode("user/id").InnerText + "', '" + myList.SelectSingleNode("id").InnerText + "', false);\" style='cursor:hand; background-image: url(" + bgPath + "); background-repeat:repeat-x; background-color:#e2e2e2;'>" +
                         "  <td valign='top' align='left'>" + Environment.NewLine +
                         "<div style='font-weight:bold'>" + System.Web.HttpUtility.HtmlEncode(myList.SelectSingleNode("name").InnerText) + "</div>" + Environment.NewLine +
                         "<div id='tweetbody' style='overflow:hidden; color:#666666;'>" + System.Web.HttpUtility.HtmlEncode(myList.SelectSingleNode("description").InnerText) + "</span>";
 
-                    response1 += "<div id='tweetbody' style='overflow:hidden' color:#666666;'>" + myList.SelectSingleNode("subscriber_count").InnerText + " subscribers / " + myList.SelectSingleNode("member_count").InnerText + " members</span>";
-                    response1 += "</div>" + Environment.NewLine;
-                    response1 += "  </td>";
-                    response1 += "</tr>" + Environment.NewLine;
+                    htmlResults += "<div id='tweetbody' style='overflow:hidden' color:#666666;'>" + myList.SelectSingleNode("subscriber_count").InnerText + " subscribers / " + myList.SelectSingleNode("member_count").InnerText + " members</span>";
+                    htmlResults += "</div>" + Environment.NewLine;
+                    htmlResults += "  </td>";
+                    htmlResults += "</tr>" + Environment.NewLine;
                 }
-                response1 += "</table></body></html>";
+                htmlResults += "</table></body></html>";
 
-                doc0.OpenNew(false);
-                doc0.Write(response1);
+                doc.OpenNew(false);
+                doc.Write(htmlResults);
 
                 this.Cursor = Cursors.Default;
 
@@ -254,10 +254,10 @@ namespace Fenrovio {
 
                 string waitPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\wait.gif";
 
-                HtmlDocument doc0 = myBrowser.Document;
-                string response0 = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
-                doc0.OpenNew(false);
-                doc0.Write(response0);
+                HtmlDocument doc = myBrowser.Document;
+                string waitHTML = "<html><body><img src='" + waitPath + "' /> Loading...</body></html>";
+                doc.OpenNew(false);
+                doc.Write(waitHTML);
                 Refresh();
 
                 // Get lists added to
@@ -275,27 +275,27 @@ namespace Fenrovio {
 
                 XmlNodeList myLists = xmlDoc.SelectNodes("/lists_list/lists/list");
 
-                string response1 = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
-                response1 += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
+                string htmlResults = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
+                htmlResults += "<table width='100%' cellspacing='0' cellpadding='3' style='background-color:#e2e2e2;'>" + Environment.NewLine;
 
                 string bgPath = Resources.Utilities.returnPath(Application.ExecutablePath) + "res\\bg.png";
 
                 foreach (XmlNode myList in myLists) {
-                    response1 += Environment.NewLine +
+                    htmlResults += Environment.NewLine +
                         "  <tr onclick=\"window.external.ViewList('" + myList.SelectSingleNode("user/id").InnerText + "', '" + myList.SelectSingleNode("id").InnerText + "', false);\" style='cursor:hand; background-image: url(" + bgPath + "); background-repeat:repeat-x; background-color:#e2e2e2;'>" +
                         "  <td valign='top' align='left'>" + Environment.NewLine +
                         "<div style='font-weight:bold'>" + System.Web.HttpUtility.HtmlEncode(myList.SelectSingleNode("name").InnerText) + "</div>" + Environment.NewLine +
                         "<div id='tweetbody' style='overflow:hidden; color:#666666;'>" + System.Web.HttpUtility.HtmlEncode(myList.SelectSingleNode("description").InnerText) + "</span>";
 
-                    response1 += "<div id='tweetbody' style='overflow:hidden' color:#666666;'>" + myList.SelectSingleNode("subscriber_count").InnerText + " subscribers / " + myList.SelectSingleNode("member_count").InnerText + " members</span>";
-                    response1 += "</div>" + Environment.NewLine;
-                    response1 += "  </td>";
-                    response1 += "</tr>" + Environment.NewLine;
+                    htmlResults += "<div id='tweetbody' style='overflow:hidden' color:#666666;'>" + myList.SelectSingleNode("subscriber_count").InnerText + " subscribers / " + myList.SelectSingleNode("member_count").InnerText + " members</span>";
+                    htmlResults += "</div>" + Environment.NewLine;
+                    htmlResults += "  </td>";
+                    htmlResults += "</tr>" + Environment.NewLine;
                 }
-                response1 += "</table></body></html>";
+                htmlResults += "</table></body></html>";
 
-                doc0.OpenNew(false);
-                doc0.Write(response1);
+                doc.OpenNew(false);
+                doc.Write(htmlResults);
 
                 this.Cursor = Cursors.Default;
 
@@ -360,14 +360,14 @@ namespace Fenrovio {
                     return;
                 }                
 
-                XmlDocument xmlDoc0 = new XmlDocument();
-                xmlDoc0.LoadXml(operationResult);
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.LoadXml(operationResult);
 
                 try
                 {
                     XmlNodeList myTweets;
-                    myTweets = xmlDoc0.SelectNodes("/statuses/status");
-                    string response1 = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
+                    myTweets = xmlDoc.SelectNodes("/statuses/status");
+                    string htmlResults = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
 
                     foreach (XmlNode myTweet in myTweets)
                     {
@@ -383,59 +383,59 @@ namespace Fenrovio {
                             tweetText = Resources.LinkParser.TwitPicParser(tweetText);
                         }
 
-                        StringBuilder sb0 = new StringBuilder(this.tweetTemplate);
-                        sb0.Replace("{TWEET-ID}", myTweet.SelectSingleNode("id").InnerText);
-                        sb0.Replace("{TWEET-DATE}", Resources.Parsers.twitterDateConvert(myTweet.SelectSingleNode("created_at").InnerText));
-                        sb0.Replace("{TWEET-NAME}", System.Web.HttpUtility.HtmlEncode(myTweet.SelectSingleNode("user/screen_name").InnerText));
-                        sb0.Replace("{TWEET-STYLE}", "font-weight:normal");
+                        StringBuilder sb = new StringBuilder(this.tweetTemplate);
+                        sb.Replace("{TWEET-ID}", myTweet.SelectSingleNode("id").InnerText);
+                        sb.Replace("{TWEET-DATE}", Resources.Parsers.twitterDateConvert(myTweet.SelectSingleNode("created_at").InnerText));
+                        sb.Replace("{TWEET-NAME}", System.Web.HttpUtility.HtmlEncode(myTweet.SelectSingleNode("user/screen_name").InnerText));
+                        sb.Replace("{TWEET-STYLE}", "font-weight:normal");
                         // mention background test
                         if (myTweet.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
                         {
-                            sb0.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
+                            sb.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
                         }
                         else if (myTweet.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
                         {
-                            sb0.Replace("{TWEET-BACKGROUND}", tweetBackgroundReply);
+                            sb.Replace("{TWEET-BACKGROUND}", tweetBackgroundReply);
                         }
                         else
                         {
-                            sb0.Replace("{TWEET-BACKGROUND}", tweetBackground);
+                            sb.Replace("{TWEET-BACKGROUND}", tweetBackground);
                         }
 
                         // geolocation test
                         XmlNode checkGeo = myTweet.SelectSingleNode("geo");
                         if (checkGeo.HasChildNodes)
                         {
-                            sb0.Replace("{TWEET-GEOLOC}", "block");
+                            sb.Replace("{TWEET-GEOLOC}", "block");
                         }
                         else
                         {
-                            sb0.Replace("{TWEET-GEOLOC}", "none");
+                            sb.Replace("{TWEET-GEOLOC}", "none");
                         }
 
-                        sb0.Replace("{TWEET-IMAGE}", System.Web.HttpUtility.HtmlEncode(myTweet.SelectSingleNode("user/profile_image_url").InnerText));
-                        sb0.Replace("{TWEET-MESSAGE}", tweetText);
+                        sb.Replace("{TWEET-IMAGE}", System.Web.HttpUtility.HtmlEncode(myTweet.SelectSingleNode("user/profile_image_url").InnerText));
+                        sb.Replace("{TWEET-MESSAGE}", tweetText);
 
-                        response1 += sb0.ToString();
+                        htmlResults += sb.ToString();
 
                     }
 
                     if (tweetCount == count)
                     {
-                        response1 += "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px; cursor:hand;' onclick=\"window.external.RecentMoreListTweets('" + userId + "', '" + listId + "', '" + owner + "'); this.style.display='none';\">load more tweets &raquo;</div>";
+                        htmlResults += "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px; cursor:hand;' onclick=\"window.external.RecentMoreListTweets('" + userId + "', '" + listId + "', '" + owner + "'); this.style.display='none';\">load more tweets &raquo;</div>";
                     }
                     else if (tweetCount == 0)
                     {
-                        response1 += "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px;'>there are no tweets in this list</div>";
+                        htmlResults += "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px;'>there are no tweets in this list</div>";
                     }
-                    response1 += "</body></html>";
+                    htmlResults += "</body></html>";
 
                     HtmlDocument webDoc = webBrowserListTimeline.Document;
                     if (page == 1)
                     {
                         webDoc.OpenNew(false);
                     }
-                    webDoc.Write(response1);
+                    webDoc.Write(htmlResults);
                 }
                 catch (Exception ex)
                 {

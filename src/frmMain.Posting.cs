@@ -244,7 +244,7 @@ namespace Fenrovio
         private void updateFavourites(int count, int page)
         {
             //load favourites
-            int noTweets = 0;
+            int tweetCount = 0;
 
             //cursor
             this.Cursor = Cursors.AppStarting;
@@ -266,15 +266,15 @@ namespace Fenrovio
                     XmlNodeList xmlNodes = xmlReader.SelectNodes("/statuses/status");
 
                     string newItems = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
-                    foreach (XmlNode x in xmlNodes)
+                    foreach (XmlNode node in xmlNodes)
                     {
-                        noTweets = noTweets + 1;
+                        tweetCount = tweetCount + 1;
                         StringBuilder sb = new StringBuilder(tweetTemplate);
 
 
                         // Encode the raw text first so the link parsers only ever add their own
                         // markup to already-escaped content.
-                        string tweetMessage = System.Net.WebUtility.HtmlEncode(x.SelectSingleNode("text").InnerText);
+                        string tweetMessage = System.Net.WebUtility.HtmlEncode(node.SelectSingleNode("text").InnerText);
                         tweetMessage = LinkParser.ConvertUrlsToLinks(tweetMessage);
                         tweetMessage = LinkParser.ConvertUsersToLinks(tweetMessage);
                         tweetMessage = LinkParser.ConvertHashTagsToLinks(tweetMessage);
@@ -285,21 +285,21 @@ namespace Fenrovio
                             tweetMessage = LinkParser.TwitPicParser(tweetMessage);
                         }
 
-                        sb.Replace("{TWEET-ID}", System.Net.WebUtility.HtmlEncode(x.SelectSingleNode("id").InnerText));
-                        sb.Replace("{TWEET-DATE}", System.Net.WebUtility.HtmlEncode(Parsers.twitterDateConvert(x.SelectSingleNode("created_at").InnerText)));
-                        sb.Replace("{TWEET-NAME}", System.Net.WebUtility.HtmlEncode(x.SelectSingleNode("user/screen_name").InnerText));
+                        sb.Replace("{TWEET-ID}", System.Net.WebUtility.HtmlEncode(node.SelectSingleNode("id").InnerText));
+                        sb.Replace("{TWEET-DATE}", System.Net.WebUtility.HtmlEncode(Parsers.twitterDateConvert(node.SelectSingleNode("created_at").InnerText)));
+                        sb.Replace("{TWEET-NAME}", System.Net.WebUtility.HtmlEncode(node.SelectSingleNode("user/screen_name").InnerText));
                    
                         sb.Replace("{TWEET-STYLE}", "font-weight:normal");
 
                         // Own tweets get one background and replies addressed to the signed-in
                         // user another. Everything else gets the default.
-                        if (x.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
+                        if (node.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
                         {
                             sb.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
                         }
                         else
                         {
-                            if (x.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
+                            if (node.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
                             {
                                 sb.Replace("{TWEET-BACKGROUND}", tweetBackgroundReply);
                             }
@@ -309,10 +309,10 @@ namespace Fenrovio
                             }
                         }
 
-                        XmlNode check = x.SelectSingleNode("geo");
+                        XmlNode geoNode = node.SelectSingleNode("geo");
                         // {TWEET-GEOLOC} is a CSS display value. The location marker shows only
                         // when the geo element has children.
-                        if (check.HasChildNodes)
+                        if (geoNode.HasChildNodes)
                         {
                             //has loc
                             sb.Replace("{TWEET-GEOLOC}", "block");
@@ -321,7 +321,7 @@ namespace Fenrovio
                             sb.Replace("{TWEET-GEOLOC}", "none");
                         }
 
-                        sb.Replace("{TWEET-IMAGE}", System.Net.WebUtility.HtmlEncode(x.SelectSingleNode("user/profile_image_url").InnerText));
+                        sb.Replace("{TWEET-IMAGE}", System.Net.WebUtility.HtmlEncode(node.SelectSingleNode("user/profile_image_url").InnerText));
                         sb.Replace("{TWEET-MESSAGE}", tweetMessage);
 
                         newItems = newItems + sb.ToString();
@@ -329,11 +329,11 @@ namespace Fenrovio
 
                     //more
                     
-                    if (noTweets == count)
+                    if (tweetCount == count)
                     {
                         newItems = newItems + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px; cursor:hand;' onclick=\"window.external.RecentMoreFavourites(); this.style.display='none';\">load more favourites &raquo;</div>";
                     }
-                    else if (noTweets == 0)
+                    else if (tweetCount == 0)
                     {
                         newItems = newItems + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px;'>you have not favourited any tweets yet</div>";
                     }

@@ -100,7 +100,7 @@ namespace Fenrovio
                         myTwitterUser = u.ScreenName;
                         myTwitterId = u.Id;
 
-                        pictireMyAccountImage.Image = Fenrovio.Resources.Images.Resize(imageHost.getImage(u.ProfileImageUrl), 15, 15, false);
+                        pictureMyAccountImage.Image = Fenrovio.Resources.Images.Resize(imageHost.getImage(u.ProfileImageUrl), 15, 15, false);
 
                         
                         lblMyProfileLocation.Text = u.Location;
@@ -150,7 +150,7 @@ namespace Fenrovio
                 changeNotificationIcon(3, "Fenrovio - My Recent Tweets");
                 isNew = false;
                 
-                string _query = string.Empty;
+                string _response = string.Empty;
                 try
                 {
                     var result =
@@ -158,7 +158,7 @@ namespace Fenrovio
                          .Authentication.AuthenticateWith(consumerKey, consumerSecret, Fenrovio.Properties.Settings.Default.auth, Fenrovio.Properties.Settings.Default.authSecret)
                          .Statuses().OnUserTimeline().Skip(page).Take(count)
                          .AsXml();
-                     _query = result.Request().Response;
+                     _response = result.Request().Response;
                 }
                 catch (Exception ex)
                 {
@@ -169,7 +169,7 @@ namespace Fenrovio
                 }
 
                 XmlDocument doc = new XmlDocument();
-                doc.LoadXml(_query);
+                doc.LoadXml(_response);
 
                 try
                 {

@@ -165,7 +165,7 @@ namespace Fenrovio
 
         private void updateRTToMe(int count, int page)
         {
-            int x = 0;
+            int tweetCount = 0;
             // The busy cursor stays until the method ends, including when rateLimitStatus()
             // refuses the request.
             this.Cursor = Cursors.AppStarting;
@@ -186,14 +186,14 @@ namespace Fenrovio
                 // restored below.
                 try
                 {
-                    XmlNodeList lstListNodes = xmlStatusDoc.SelectNodes("/statuses/status");
+                    XmlNodeList statusNodes = xmlStatusDoc.SelectNodes("/statuses/status");
                     String strStatuses = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
 
-                    foreach (XmlNode lstListNode in lstListNodes)
+                    foreach (XmlNode statusNode in statusNodes)
                     {
 
                         //paint each row
-                        x++;
+                        tweetCount++;
                         // Each row starts from a fresh copy of tweetTemplate so that every
                         // placeholder is still present to replace.
                         StringBuilder strTemplate = new StringBuilder(tweetTemplate);
@@ -204,21 +204,21 @@ namespace Fenrovio
 
                         // For a retweet, the original author's text, name and avatar are shown,
                         // and the top-level user is credited as the retweeter.
-                        if (lstListNode.SelectSingleNode("retweeted_status") != null)
+                        if (statusNode.SelectSingleNode("retweeted_status") != null)
                         {
                             // Text is HTML-encoded before the link parsers run. Encoding
                             // afterwards would escape the anchor tags the parsers insert.
-                            tweetText = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/text").InnerText);
+                            tweetText = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/text").InnerText);
                             // The "RT by" markup is appended after encoding so its tags stay live.
                             // Both names are encoded on their own.
-                            tweetUser = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/user/screen_name").InnerText) + "<br /><em style='color:#666666'>RT by " + System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/screen_name").InnerText) + "</em>";
-                            tweetProfile = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/user/profile_image_url").InnerText);
+                            tweetUser = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/user/screen_name").InnerText) + "<br /><em style='color:#666666'>RT by " + System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/screen_name").InnerText) + "</em>";
+                            tweetProfile = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/user/profile_image_url").InnerText);
                         }
                         else
                         {
-                            tweetText = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("text").InnerText);
-                            tweetUser = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/screen_name").InnerText);
-                            tweetProfile = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/profile_image_url").InnerText);
+                            tweetText = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("text").InnerText);
+                            tweetUser = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/screen_name").InnerText);
+                            tweetProfile = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/profile_image_url").InnerText);
                         }
 
                         // Link conversion runs in a fixed order: URLs, then @users, then hashtags.
@@ -233,17 +233,17 @@ namespace Fenrovio
                             tweetText = LinkParser.TwitPicParser(tweetText);
                         }
 
-                        strTemplate.Replace("{TWEET-ID}", lstListNode.SelectSingleNode("id").InnerText);
-                        strTemplate.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(lstListNode.SelectSingleNode("created_at").InnerText));
+                        strTemplate.Replace("{TWEET-ID}", statusNode.SelectSingleNode("id").InnerText);
+                        strTemplate.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(statusNode.SelectSingleNode("created_at").InnerText));
                         strTemplate.Replace("{TWEET-NAME}", tweetUser);
                         strTemplate.Replace("{TWEET-STYLE}", "font-weight:normal");
                         // The background is chosen from the top-level user, so a retweet made by
                         // this account counts as "mine". Own statuses take priority over replies
                         // to this account.
-                        if (lstListNode.SelectSingleNode("user/screen_name").InnerText == myTwitterUser){
+                        if (statusNode.SelectSingleNode("user/screen_name").InnerText == myTwitterUser){
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
                         }
-                        else if (lstListNode.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
+                        else if (statusNode.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
                         {
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackgroundReply);
                         }
@@ -251,7 +251,7 @@ namespace Fenrovio
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackground);
                         }
                         
-                        XmlNode geoNode = lstListNode.SelectSingleNode("geo");
+                        XmlNode geoNode = statusNode.SelectSingleNode("geo");
                         // An empty geo element means no location, and the marker is hidden. The
                         // placeholder takes a CSS display value.
                         if (geoNode.HasChildNodes)
@@ -272,13 +272,13 @@ namespace Fenrovio
                     // The "load more" link appears only when this call got exactly count rows. For
                     // example, with count 25: 25 statuses show the link, 24 end the list, and 0
                     // show the empty message instead.
-                    if (x == count)
+                    if (tweetCount == count)
                     {
                         // The onclick hides the link once clicked, so the next page, written below
                         // it, is not preceded by a stale link.
                         strStatuses = strStatuses + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px; cursor:hand;' onclick=\"window.external.RecentMoreRTToMe(); this.style.display='none';\">load more ReTweets to me &raquo;</div>";
                     }
-                    else if (x == 0)
+                    else if (tweetCount == 0)
                     {
                         strStatuses = strStatuses + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px;'>you have not received any ReTweets  yet</div>";
                     }
@@ -323,7 +323,7 @@ namespace Fenrovio
 
         private void updateRTOfMe(int count, int page)
         {
-            int x = 0;
+            int tweetCount = 0;
             this.Cursor = Cursors.AppStarting;
             string results = "";
             if (rateLimitStatus())
@@ -339,32 +339,32 @@ namespace Fenrovio
 
                 try
                 {
-                    XmlNodeList lstListNodes = xmlStatusDoc.SelectNodes("/statuses/status");
+                    XmlNodeList statusNodes = xmlStatusDoc.SelectNodes("/statuses/status");
                     String strStatuses = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
 
                     // Rows are built the same way as in updateRTToMe. See the comments there.
-                    foreach (XmlNode lstListNode in lstListNodes)
+                    foreach (XmlNode statusNode in statusNodes)
                     {
 
                         //paint each row
-                        x++;
+                        tweetCount++;
                         StringBuilder strTemplate = new StringBuilder(tweetTemplate);
 
                         string tweetText;
                         string tweetUser;
                         string tweetProfile;
 
-                        if (lstListNode.SelectSingleNode("retweeted_status") != null)
+                        if (statusNode.SelectSingleNode("retweeted_status") != null)
                         {
-                            tweetText = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/text").InnerText);
-                            tweetUser = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/user/screen_name").InnerText) + "<br /><em style='color:#666666'>RT by " + System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/screen_name").InnerText) + "</em>";
-                            tweetProfile = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/user/profile_image_url").InnerText);
+                            tweetText = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/text").InnerText);
+                            tweetUser = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/user/screen_name").InnerText) + "<br /><em style='color:#666666'>RT by " + System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/screen_name").InnerText) + "</em>";
+                            tweetProfile = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/user/profile_image_url").InnerText);
                         }
                         else
                         {
-                            tweetText = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("text").InnerText);
-                            tweetUser = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/screen_name").InnerText);
-                            tweetProfile = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/profile_image_url").InnerText);
+                            tweetText = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("text").InnerText);
+                            tweetUser = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/screen_name").InnerText);
+                            tweetProfile = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/profile_image_url").InnerText);
                         }
 
                         tweetText = LinkParser.ConvertUrlsToLinks(tweetText);
@@ -377,15 +377,15 @@ namespace Fenrovio
                             tweetText = LinkParser.TwitPicParser(tweetText);
                         }
 
-                        strTemplate.Replace("{TWEET-ID}", lstListNode.SelectSingleNode("id").InnerText);
-                        strTemplate.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(lstListNode.SelectSingleNode("created_at").InnerText));
+                        strTemplate.Replace("{TWEET-ID}", statusNode.SelectSingleNode("id").InnerText);
+                        strTemplate.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(statusNode.SelectSingleNode("created_at").InnerText));
                         strTemplate.Replace("{TWEET-NAME}", tweetUser);
                         strTemplate.Replace("{TWEET-STYLE}", "font-weight:normal");
-                        if (lstListNode.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
+                        if (statusNode.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
                         {
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
                         }
-                        else if (lstListNode.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
+                        else if (statusNode.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
                         {
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackgroundReply);
                         }
@@ -394,7 +394,7 @@ namespace Fenrovio
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackground);
                         }
 
-                        XmlNode geoNode = lstListNode.SelectSingleNode("geo");
+                        XmlNode geoNode = statusNode.SelectSingleNode("geo");
                         if (geoNode.HasChildNodes)
                         {
                             strTemplate.Replace("{TWEET-GEOLOC}", "block");
@@ -410,11 +410,11 @@ namespace Fenrovio
 
                     }
 
-                    if (x == count)
+                    if (tweetCount == count)
                     {
                         strStatuses = strStatuses + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px; cursor:hand;' onclick=\"window.external.RecentMoreRTOfMe(); this.style.display='none';\">load more ReTweets to me &raquo;</div>";
                     }
-                    else if (x == 0)
+                    else if (tweetCount == 0)
                     {
                         strStatuses = strStatuses + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px;'>you have not had anyone ReTweet you yet</div>";
                     }
@@ -458,7 +458,7 @@ namespace Fenrovio
 
         private void updateRTByMe(int count, int page)
         {
-            int x = 0;
+            int tweetCount = 0;
             this.Cursor = Cursors.AppStarting;
             string results = "";
             if (rateLimitStatus())
@@ -474,32 +474,32 @@ namespace Fenrovio
 
                 try
                 {
-                    XmlNodeList lstListNodes = xmlStatusDoc.SelectNodes("/statuses/status");
+                    XmlNodeList statusNodes = xmlStatusDoc.SelectNodes("/statuses/status");
                     String strStatuses = "<html><head><style type=\"text/css\">body td {font-family:tahoma, verdana, arial, color:#00000; font-size:11px;}a { color:#294BB3; text-decoration:none; } a:hover { color:#294BB3; text-decoration:underline; }</style><base target=\"_blank\" /></head><body style='padding:0px;margin:0px;'>" + Environment.NewLine;
 
                     // Rows are built the same way as in updateRTToMe. See the comments there.
-                    foreach (XmlNode lstListNode in lstListNodes)
+                    foreach (XmlNode statusNode in statusNodes)
                     {
 
                         //paint each row
-                        x++;
+                        tweetCount++;
                         StringBuilder strTemplate = new StringBuilder(tweetTemplate);
 
                         string tweetText;
                         string tweetUser;
                         string tweetProfile;
 
-                        if (lstListNode.SelectSingleNode("retweeted_status") != null)
+                        if (statusNode.SelectSingleNode("retweeted_status") != null)
                         {
-                            tweetText = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/text").InnerText);
-                            tweetUser = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/user/screen_name").InnerText) + "<br /><em style='color:#666666'>RT by " + System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/screen_name").InnerText) + "</em>";
-                            tweetProfile = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("retweeted_status/user/profile_image_url").InnerText);
+                            tweetText = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/text").InnerText);
+                            tweetUser = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/user/screen_name").InnerText) + "<br /><em style='color:#666666'>RT by " + System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/screen_name").InnerText) + "</em>";
+                            tweetProfile = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("retweeted_status/user/profile_image_url").InnerText);
                         }
                         else
                         {
-                            tweetText = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("text").InnerText);
-                            tweetUser = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/screen_name").InnerText);
-                            tweetProfile = System.Net.WebUtility.HtmlEncode(lstListNode.SelectSingleNode("user/profile_image_url").InnerText);
+                            tweetText = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("text").InnerText);
+                            tweetUser = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/screen_name").InnerText);
+                            tweetProfile = System.Net.WebUtility.HtmlEncode(statusNode.SelectSingleNode("user/profile_image_url").InnerText);
                         }
 
                         tweetText = LinkParser.ConvertUrlsToLinks(tweetText);
@@ -512,15 +512,15 @@ namespace Fenrovio
                             tweetText = LinkParser.TwitPicParser(tweetText);
                         }
 
-                        strTemplate.Replace("{TWEET-ID}", lstListNode.SelectSingleNode("id").InnerText);
-                        strTemplate.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(lstListNode.SelectSingleNode("created_at").InnerText));
+                        strTemplate.Replace("{TWEET-ID}", statusNode.SelectSingleNode("id").InnerText);
+                        strTemplate.Replace("{TWEET-DATE}", Parsers.twitterDateConvert(statusNode.SelectSingleNode("created_at").InnerText));
                         strTemplate.Replace("{TWEET-NAME}", tweetUser);
                         strTemplate.Replace("{TWEET-STYLE}", "font-weight:normal");
-                        if (lstListNode.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
+                        if (statusNode.SelectSingleNode("user/screen_name").InnerText == myTwitterUser)
                         {
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackgroundMine);
                         }
-                        else if (lstListNode.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
+                        else if (statusNode.SelectSingleNode("in_reply_to_screen_name").InnerText == myTwitterUser)
                         {
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackgroundReply);
                         }
@@ -529,7 +529,7 @@ namespace Fenrovio
                             strTemplate.Replace("{TWEET-BACKGROUND}", tweetBackground);
                         }
 
-                        XmlNode geoNode = lstListNode.SelectSingleNode("geo");
+                        XmlNode geoNode = statusNode.SelectSingleNode("geo");
                         if (geoNode.HasChildNodes)
                         {
                             strTemplate.Replace("{TWEET-GEOLOC}", "block");
@@ -545,11 +545,11 @@ namespace Fenrovio
 
                     }
 
-                    if (x == count)
+                    if (tweetCount == count)
                     {
                         strStatuses = strStatuses + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px; cursor:hand;' onclick=\"window.external.RecentMoreRTByMe(); this.style.display='none';\">load more ReTweets to me &raquo;</div>";
                     }
-                    else if (x == 0)
+                    else if (tweetCount == 0)
                     {
                         strStatuses = strStatuses + "<div style='text-align:center; font-family: tahoma; verdana; font-size:11px;'>you have not ReTweeted any messages yet</div>";
                     }

@@ -321,13 +321,13 @@ namespace Fenrovio
 
         private void viewAPIStatus()
         {
-            var api2 = FluentTwitter.CreateRequest(clientInfo)
+            var api = FluentTwitter.CreateRequest(clientInfo)
                 .AuthenticateWith(this.consumerKey, this.consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                 .Account().GetRateLimitStatus();
 
-            var results2 = api2.AsXml().Request().Response;
+            var results = api.AsXml().Request().Response;
             XmlDocument xml = new XmlDocument();
-            xml.LoadXml(results2);
+            xml.LoadXml(results);
 
             int apiUsage = int.Parse(xml.SelectSingleNode("/hash/hourly-limit").InnerText) - int.Parse(xml.SelectSingleNode("/hash/remaining-hits").InnerText);
             string msg = "API Usage per hour: used " + apiUsage + " / " + xml.SelectSingleNode("/hash/hourly-limit").InnerText;
@@ -336,13 +336,13 @@ namespace Fenrovio
 
         private int checkLimitStatus()
         {
-            var api2 = FluentTwitter.CreateRequest(clientInfo)
+            var api = FluentTwitter.CreateRequest(clientInfo)
                 .AuthenticateWith(this.consumerKey, this.consumerSecret, Settings.Default.auth, Settings.Default.authSecret)
                 .Account().GetRateLimitStatus();
 
-            var results2 = api2.AsXml().Request().Response;
+            var results = api.AsXml().Request().Response;
             XmlDocument xml = new XmlDocument();
-            xml.LoadXml(results2);
+            xml.LoadXml(results);
 
             return int.Parse(xml.SelectSingleNode("/hash/remaining-hits").InnerText);
         }

@@ -553,7 +553,7 @@ namespace Fenrovio
             this.frmWebBrowser.webBrowser.Navigate(strURL);
         }
         #endregion
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void textMessage_TextChanged(object sender, EventArgs e)
         {
             Int32 charsLeft = 140 - this.textMessage.Text.Length;
             this.txtCharsLeft.Text = charsLeft.ToString();

@@ -126,7 +126,7 @@ namespace Fenrovio
         private System.Windows.Forms.Timer timerRefresh;
         private ButtonItem buttonTwitterVisitProfile;
         private PictureBox btnMainClose;
-        private PictureBox pictireMyAccountImage;
+        private PictureBox pictureMyAccountImage;
         private ButtonItem buttonMainExit;
         private ButtonItem buttonGoToUser;
         private ToolStripMenuItem showFenrovioToolStripMenuItem;
